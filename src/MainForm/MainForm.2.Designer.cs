@@ -4,7 +4,6 @@ namespace MainForm
 
     using System.ComponentModel;
     using DevExpress.Utils;
-    using DevExpress.Utils.Menu;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors;
@@ -500,8 +499,8 @@ namespace MainForm
             windowsUIButtonImageOptions3.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("windowsUIButtonImageOptions3.SvgImage")));
             windowsUIButtonImageOptions4.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("windowsUIButtonImageOptions4.SvgImage")));
             this.winUIBtnControl.Buttons.AddRange(new DevExpress.XtraEditors.ButtonPanel.IBaseButton[] {
-            new DevExpress.XtraBars.Docking2010.WindowsUIButton("开始投影", true, windowsUIButtonImageOptions1, DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, true, false, true, "share", -1, false),
-            new DevExpress.XtraBars.Docking2010.WindowsUIButton("开始发言", true, windowsUIButtonImageOptions2, DevExpress.XtraBars.Docking2010.ButtonStyle.PushButton, "", -1, true, null, true, false, true, "speak", -1, false),
+            new DevExpress.XtraBars.Docking2010.WindowsUIButton("开始投影", true, windowsUIButtonImageOptions1, DevExpress.XtraBars.Docking2010.ButtonStyle.CheckButton, "", -1, true, null, true, false, true, "share", -1, false),
+            new DevExpress.XtraBars.Docking2010.WindowsUIButton("开始发言", true, windowsUIButtonImageOptions2, DevExpress.XtraBars.Docking2010.ButtonStyle.CheckButton, "", -1, true, null, true, false, true, "speak", -1, false),
             new DevExpress.XtraBars.Docking2010.WindowsUIButton("全部禁音", true, windowsUIButtonImageOptions3, DevExpress.XtraBars.Docking2010.ButtonStyle.CheckButton, "关闭其他参会人员的发言", -1, true, null, true, false, true, "all_stop", -1, false),
             new DevExpress.XtraBars.Docking2010.WindowsUISeparator(),
             new DevExpress.XtraBars.Docking2010.WindowsUIButton("切换人像", true, windowsUIButtonImageOptions4, DevExpress.XtraBars.Docking2010.ButtonStyle.CheckButton, "将在摄像头和桌面信号中切换", -1, true, null, true, false, true, "camera", -1, false)});

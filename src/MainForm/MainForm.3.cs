@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using BHImageControl;
 
 namespace MainForm
 {

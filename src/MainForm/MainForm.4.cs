@@ -156,7 +156,7 @@ namespace MainForm
                 {
                     // In broadcast mode sharing starts locally with device -9999, with no
                     // confirmation and no server request.
-                    bool res = MeetingLogic.Instance().StartVideoEncode(-9999);
+                    int res = MeetingLogic.Instance().StartVideoEncode(-9999);
                     Thread_RemoteViewContainerShowSet(true);
                     tmpBtn.Caption = "正在直播";
                 }
@@ -244,7 +244,7 @@ namespace MainForm
                 {
                     // Broadcast stop tears down both encode and capture, then covers the remote
                     // view again.
-                    bool res = MeetingLogic.Instance().StopVideoEncode();
+                    int res = MeetingLogic.Instance().StopVideoEncode();
                     MeetingLogic.Instance().StopVideoCapture();
                     Thread_RemoteViewContainerShowSet(false);
                     tmpBtn.Caption = "开始直播";

@@ -229,6 +229,7 @@ namespace MainForm {
         private DevExpress.XtraEditors.HyperlinkLabelControl linkProjectorStandby;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem44;
         private DevExpress.XtraBars.BarButtonItem barButtonItem1;
+        private System.ComponentModel.IContainer components = null;
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using System.Timers;
-using IO.Swagger.Model;
 using System.Management;
 using DevExpress.Utils;
 

@@ -1,6 +1,7 @@
 using System;
 using Quobject.SocketIoClientDotNet.Client;
-using Quobject.EngineIoClientDotNet.Client.Transport;
+using Quobject.EngineIoClientDotNet.Client.Transports;
+using System.Web;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;
 using Sunshine;
@@ -66,7 +67,7 @@ namespace MainForm
 				Reconnection=true,
 			};
 			// Websocket only, with no polling fallback.
-			ioOptions.Transports=new List<String>(){"websocket"};
+			ioOptions.Transports=System.Collections.Immutable.ImmutableList.Create<String>("websocket");
 			socket=Quobject.SocketIoClientDotNet.Client.IO.Socket(_uri, ioOptions);
 			socket.Connect();
 			me["name"]=userInfo.Name;

@@ -213,4 +213,63 @@ namespace Sunshine
             return ret + total + avg + play;
         }
     }
+
+    public class Company
+    {
+        public int CompanyID;                             // 机构id
+        public string CompanyName;                        // 机构名称
+        public int UserNum;                               // 机构用户数
+        public int Quota;                                 // 机构用户配额
+
+        public override string ToString()
+        {
+            return CompanyName;
+        }
+    }
+
+    public class UserInfo
+    {
+        public string Key;                                // 登录会话key
+        public uint ID;                                   // 用户id
+        public string Name;                               // 登录名
+        public string Nick;                               // 昵称
+        public bool Online;                               // 是否在线
+        public bool JoinedMeeting;                        // 是否已加入会议
+        public uint VideSessionID;                        // 视频上传会话
+        public uint AudioSessionID;                       // 音频上传会话
+        public uint DataSessionID;                        // 数据上传会话
+        private Company company = new Company();
+
+        public Company Company
+        {
+            get { return company; }
+        }
+
+        // 用户列表模板按字段名绑定 Head、Nick、Company、Status
+        public System.Drawing.Image Head { get; set; }
+
+        public string Status
+        {
+            get { return JoinedMeeting ? "会议中" : (Online ? "在线" : "离线"); }
+        }
+    }
+
+    class VideoParamSrv
+    {
+        public uint ID;
+        public string Name;
+        public string Resolution;
+        public uint Framerate;
+        public uint RCMode;
+        public uint Bandwidth;
+    }
+
+    class AudioParamSrv
+    {
+        public uint ID;
+        public string Name;
+        public uint SampleRate;
+        public uint Channel;
+        public uint Bandwidth;
+    }
 }

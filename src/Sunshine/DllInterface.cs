@@ -115,7 +115,7 @@ namespace Sunshine
         /// 设置音频相关参数
         /// </summary>
         [DllImport(DLL_NAME, CallingConvention = CallingConvention.Cdecl)]
-        public static extern bool ControlAudioDevice(int _nDeviceId, eAction _nAction, sAudioParam _param);
+        public static extern bool ControlAudioDevice(int _nDeviceId, eAction _nAction, sAudioParam _param = default(sAudioParam));
 
         /// <summary>
         /// 开始一路流上传

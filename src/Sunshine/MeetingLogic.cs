@@ -556,7 +556,7 @@ namespace Sunshine
                             }
 
                             // doing audio
-                            if ((aRoute.activate && !bAudioSharingState) || aRoute.key != audioUpRoute.key)
+                            if ((aRoute.activate && !bAudioSharingState) || (audioUpRoute.key != "" && aRoute.key != audioUpRoute.key))
                             {
                                 audioUpRoute = aRoute;
 
