@@ -1,0 +1,180 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking2010;
+using DevExpress.XtraBars.Navigation;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Sunshine.Tests
+{
+    /// <summary>
+    /// The program in a remote projection meeting with a second client.
+    /// </summary>
+    [Collection("app")]
+    public class MeetingTests
+    {
+        private readonly AppFixture app;
+
+        public MeetingTests(AppFixture _app)
+        {
+            app = _app;
+            app.EnsureLogin();
+        }
+
+        private static string NewName()
+        {
+            return "u" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@test.cn";
+        }
+
+        private int Page()
+        {
+            return app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex);
+        }
+
+        /// <summary>Creates a meeting from the remote projection page and joins it by its share code.</summary>
+        private int CreateAndJoinFromWindow()
+        {
+            app.Click("linkLabelRemoteIntroCreate_Click");
+            string code = app.UI(() => app.Get<TextEdit>("teRemoteIntroPwd").Text);
+            Assert.Contains("共享码 【" + code + "】", app.UI(() => app.Get<LabelControl>("lbRemoteIntroErrorMsg").Text));
+            app.Click("btnRemoteIntroJoin_Click");
+            Assert.Equal(1, Page());
+            Assert.Equal(code, app.UI(() => app.Get<LabelControl>("lbScreeningPwd").Text));
+            return MeetingLogic.Instance().CurrentMeeting.id;
+        }
+
+        private void LeaveMeeting()
+        {
+            app.UI(() =>
+            {
+                MeetingLogic.Instance().StopMeetingThread();
+                app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex = 0;
+            });
+        }
+
+        private bool PanelShows(string _name)
+        {
+            return app.UI(() => app.Get<global::MainForm.LBPanel[]>("m_LbVideoPanel").Any(p => p.status && p.name == _name));
+        }
+
+        private bool UserListHas(string _nick)
+        {
+            return app.UI(() => ((List<UserInfo>)app.Get<ListBoxControl>("listBoxUsers").DataSource).Any(u => u.Nick == _nick));
+        }
+
+        private static bool Downloading(uint _session)
+        {
+            Dictionary<int, SessionMointor> status = new Dictionary<int, SessionMointor>();
+            MeetingLogic.Instance().GetLocalSessionStatus(ref status);
+            return status.ContainsKey((int)_session) && !status[(int)_session].islocal;
+        }
+
+        /// <summary>The peer's own session of the given route field, from the route table it was sent.</summary>
+        private static uint SessionOf(Peer _peer, string _field)
+        {
+            string route = null;
+            Assert.True(_peer.Got("command", o => (string)o["command"] == "getroutesimple" && (route = (string)o["content"]).Contains(_peer.Key)));
+            Dictionary<string, string> param = new Dictionary<string, string>();
+            http.SPLIT(route, ref param);
+            string index = param.First(kv => kv.Key.StartsWith("ckey") && kv.Value == _peer.Key).Key.Substring(4);
+            return Convert.ToUInt32(param[_field + index]);
+        }
+
+        [Fact]
+        public void ServerRoutesOpenAndReleaseVideoPanelsAndDownloads()
+        {
+            int id = CreateAndJoinFromWindow();
+            Peer peer = new Peer(NewName(), "来宾甲");
+            peer.Join(id);
+            Assert.True(AppFixture.WaitFor(() => UserListHas("来宾甲")));
+
+            peer.Command(id, "requestshare", "key=" + peer.Key + "&meetingid=" + id + "&share=1");
+            Assert.True(AppFixture.WaitFor(() => PanelShows("来宾甲")));
+            uint video = SessionOf(peer, "vsession");
+            Assert.True(Downloading(video));
+            Assert.True(app.UI(() => !app.Get<PictureEdit>("peRemoteCover").Visible));
+
+            peer.Command(id, "requestshare", "key=" + peer.Key + "&meetingid=" + id + "&share=0");
+            Assert.True(AppFixture.WaitFor(() => !PanelShows("来宾甲")));
+            Assert.False(Downloading(video));
+
+            peer.Close();
+            Assert.True(AppFixture.WaitFor(() => !UserListHas("来宾甲")));
+            LeaveMeeting();
+        }
+
+        [Fact]
+        public void ChatTravelsBetweenTheClients()
+        {
+            int id = CreateAndJoinFromWindow();
+            Peer peer = new Peer(NewName(), "来宾乙");
+            peer.Join(id);
+            Assert.True(AppFixture.WaitFor(() => UserListHas("来宾乙")));
+
+            peer.Chat(id, "大家好 & 欢迎");
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Get<RichTextBox>("rtbChatMessage").Text).Contains("来宾乙: 大家好 & 欢迎")));
+
+            app.UI(() => app.Get<TextBox>("tbChatToSend").Text = "收到");
+            app.Click("btnChatSend_Click");
+            Assert.Contains("我：收到", app.UI(() => app.Get<RichTextBox>("rtbChatMessage").Text));
+            Assert.True(peer.Got("chat", o => (string)o["message"] == "收到" && (string)o["from"]["nick"] == AppFixture.NICK));
+            peer.Close();
+            LeaveMeeting();
+        }
+
+        [Fact]
+        public void ShareAndSpeakRequestsStartUploadsAndCreatorMutesOthers()
+        {
+            int id = CreateAndJoinFromWindow();
+            Peer peer = new Peer(NewName(), "来宾丙");
+            peer.Join(id);
+            WindowsUIButtonPanel buttons = app.Get<WindowsUIButtonPanel>("winUIBtnControl");
+            string error = "";
+
+            Assert.True(MeetingLogic.Instance().NRequestShare(true, ref error));
+            Assert.True(AppFixture.WaitFor(() => MeetingLogic.Instance().Sharing));
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => ((WindowsUIButton)buttons.Buttons[0]).IsChecked)));
+            Assert.True(peer.Got("command", o => ((string)o["content"]).Contains("vup0=True") || ((string)o["content"]).Contains("vup1=True")));
+
+            Assert.True(MeetingLogic.Instance().NRequestSpeak(true, "default", "default", ref error));
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => ((WindowsUIButton)buttons.Buttons[1]).IsChecked)));
+
+            peer.Command(id, "requestspeak", "key=" + peer.Key + "&meetingid=" + id + "&request=on&withvideo=default&other=default");
+            uint audio = SessionOf(peer, "asession");
+            Assert.True(AppFixture.WaitFor(() => Downloading(audio)));
+            Assert.True(MeetingLogic.Instance().NRequestSpeak(true, "default", "off", ref error));
+            Assert.True(AppFixture.WaitFor(() => !Downloading(audio)));
+
+            Assert.True(MeetingLogic.Instance().NRequestShare(false, ref error));
+            Assert.True(AppFixture.WaitFor(() => !MeetingLogic.Instance().Sharing));
+            peer.Close();
+            LeaveMeeting();
+        }
+
+        [Fact]
+        public void MemberExitsAndClosingCreatorSendsMembersHome()
+        {
+            Peer creator = new Peer(NewName(), "发起人");
+            Dictionary<string, string> param = new Dictionary<string, string>();
+            string web = "http://127.0.0.1:" + AppFixture.PORT + "/control/";
+            http.SPLIT(http.GET(web + "fastcreatemeeting", new Dictionary<string, string> { { "key", creator.Key }, { "type", "data" } }, 5000), ref param);
+            creator.Join(Convert.ToInt32(param["meetingid"]));
+
+            app.UI(() => app.Get<TextEdit>("teRemoteIntroPwd").Text = param["password"]);
+            app.Click("btnRemoteIntroJoin_Click");
+            Assert.Equal(1, Page());
+            app.Click("btnScreeningExit_Click");
+            Assert.Equal(0, Page());
+            Assert.True(creator.Got("leave", o => (string)o["from"]["nick"] == AppFixture.NICK));
+
+            app.Click("btnRemoteIntroJoin_Click");
+            Assert.Equal(1, Page());
+            http.GET(web + "closemeeting", new Dictionary<string, string> { { "key", creator.Key }, { "meetingid", param["meetingid"] } }, 5000);
+            Assert.True(AppFixture.WaitFor(() => Page() == 0));
+            Assert.Equal(0, MeetingLogic.Instance().CurrentMeeting.id);
+            creator.Close();
+        }
+    }
+}

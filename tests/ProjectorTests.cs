@@ -1,0 +1,53 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraBars.Navigation;
+using Xunit;
+
+namespace Sunshine.Tests
+{
+    [Collection("app")]
+    public class ProjectorTests
+    {
+        private readonly AppFixture app;
+
+        public ProjectorTests(AppFixture _app)
+        {
+            app = _app;
+        }
+
+        [Fact]
+        public void PasswordEncodesProjectorAddressIntoServerUrl()
+        {
+            string pwd = ProjectorLogic.Instance().CreatePassword();
+            Assert.Equal("000001", pwd);
+            Assert.True(ProjectorLogic.Instance().SetPassword(pwd));
+            Assert.Equal("http://127.0.0.1:8091", ProjectorLogic.Instance().SERVER_URL);
+
+            Assert.True(ProjectorLogic.Instance().SetPassword("168012"));
+            Assert.Equal("http://127.0.168.12:8091", ProjectorLogic.Instance().SERVER_URL);
+            Assert.False(ProjectorLogic.Instance().SetPassword("256001"));
+            Assert.False(ProjectorLogic.Instance().SetPassword("12345"));
+            Assert.False(ProjectorLogic.Instance().SetPassword("12345a"));
+        }
+
+        [Fact]
+        public void FaceToFaceCreatesPasswordJoinsAndReturns()
+        {
+            app.Click("linkFaceCreate_Click");
+            string pwd = app.UI(() => app.Get<TextEdit>("teFaceIntroPwd").Text);
+            Assert.Equal("000001", pwd);
+
+            app.UI(() => app.Get<TextEdit>("teFaceIntroPwd").Text = "1234");
+            app.Click("btnFaceIntroJoin_Click");
+            Assert.Equal("密码格式，发生错误请重试！", app.UI(() => app.Get<LabelControl>("lbFaceIntroErrorMsg").Text));
+
+            app.UI(() => app.Get<TextEdit>("teFaceIntroPwd").Text = pwd);
+            app.Click("btnFaceIntroJoin_Click");
+            Assert.Equal(1, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
+            Assert.Equal(pwd, app.UI(() => app.Get<LabelControl>("lbScreeningPwd").Text));
+            Assert.Equal(1, MeetingLogic.Instance().CurrentMeeting.id);
+
+            app.Click("btnScreeningExit_Click");
+            Assert.Equal(0, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
+        }
+    }
+}

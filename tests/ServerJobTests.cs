@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using DevExpress.XtraEditors;
+using DevExpress.XtraBars.Navigation;
+using Xunit;
+
+namespace Sunshine.Tests
+{
+    [Collection("app")]
+    public class ServerJobTests
+    {
+        private readonly AppFixture app;
+
+        public ServerJobTests(AppFixture _app)
+        {
+            app = _app;
+        }
+
+        [Fact]
+        public void RegisterRefusesTakenName()
+        {
+            string user = "reg" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@test.cn";
+            string msg = "";
+            Assert.Equal(0, MeetingLogic.Instance().Register(user, "pw", "新人", "1001", ref msg));
+            Assert.NotEqual(0, MeetingLogic.Instance().Register(user, "pw", "新人", "1001", ref msg));
+            Assert.NotEqual("", msg);
+        }
+
+        [Fact]
+        public void LoginFromWindowChecksMailAndPasswordAndRemembersUser()
+        {
+            string msg = "";
+            MeetingLogic.Instance().Register(AppFixture.USER, AppFixture.PWD, AppFixture.NICK, "1001", ref msg);
+            Func<string> error = () => app.UI(() => app.Get<LabelControl>("lbLoginErrorMsg").Text);
+
+            app.UI(() => app.Get<TextEdit>("teLoginUser").Text = "not-a-mail");
+            app.Click("btnLoginSubmit_Click");
+            Assert.Equal("请输入正确的邮箱地址！", error());
+
+            app.UI(() => app.Get<TextEdit>("teLoginUser").Text = AppFixture.USER);
+            app.UI(() => app.Get<TextEdit>("teLoginPwd").Text = "wrong");
+            app.Click("btnLoginSubmit_Click");
+            Assert.True(AppFixture.WaitFor(() => error().StartsWith("登录信息: ") && error().Length > 6));
+
+            app.UI(() => app.Get<TextEdit>("teLoginPwd").Text = AppFixture.PWD);
+            app.UI(() => app.Get<CheckEdit>("ceLoginAutoLogin").Checked = true);
+            app.Click("btnLoginSubmit_Click");
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Get<HyperlinkLabelControl>("loginLinkLabel").Text) == AppFixture.NICK));
+            Assert.Equal(0, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
+            Assert.True(MeetingLogic.Instance().userInfo.Online);
+            Assert.Equal(AppFixture.USER, OperateIniFile.ReadIniData("CONFIG", "user", "", "./om.ini"));
+            Assert.Equal("1", OperateIniFile.ReadIniData("CONFIG", "auto", "", "./om.ini"));
+            Assert.Equal(MeetingLogic.Instance().userInfo.Key, OperateIniFile.ReadIniData("CONFIG", "key", "", "./om.ini"));
+            OperateIniFile.WriteIniData("CONFIG", "auto", "0", "./om.ini");
+        }
+
+        [Fact]
+        public void CreatedMeetingIsJoinedByItsShareCode()
+        {
+            app.EnsureLogin();
+            MeetingInfo created = new MeetingInfo();
+            string msg = "";
+            Assert.Equal(0, MeetingLogic.Instance().FastCreateMeeting("data", ref created, ref msg));
+            Assert.Matches(@"^\d{6}$", created.password);
+
+            MeetingInfo joined = new MeetingInfo();
+            Assert.Equal(0, MeetingLogic.Instance().JoinMeetingByPwd(created.password, ref joined, ref msg));
+            Assert.Equal(created.id, joined.id);
+            Assert.Equal(AppFixture.USER, joined.creator);
+            Assert.Same(joined, MeetingLogic.Instance().CurrentMeeting);
+
+            string bad = created.password == "000000" ? "000001" : "000000";
+            Assert.NotEqual(0, MeetingLogic.Instance().JoinMeetingByPwd(bad, ref joined, ref msg));
+            Assert.NotEqual("", msg);
+            MeetingLogic.Instance().FastCloseMeeting(created.id.ToString(), ref msg);
+        }
+
+        [Fact]
+        public void OtherCallsAnswerErrorsForUnknownMeetingOrUser()
+        {
+            app.EnsureLogin();
+            string msg = "";
+            Assert.NotEqual(0, MeetingLogic.Instance().FastCloseMeeting("987654321", ref msg));
+            Assert.NotEqual("", msg);
+            Assert.NotEqual(0, MeetingLogic.Instance().Invite("987654321", new List<UserInfo> { new UserInfo { Name = "nobody@test.cn" } }, ref msg));
+
+            List<MeetingInfo> meetings = new List<MeetingInfo>();
+            Assert.Equal(0, MeetingLogic.Instance().GetMeetingList(ref meetings, ref msg));
+            List<UserInfo> users = new List<UserInfo>();
+            Assert.Equal(0, MeetingLogic.Instance().GetUsers(MeetingLogic.Instance().userInfo.Company.CompanyID, ref users, ref msg));
+            Assert.Contains(users, u => u.Name == AppFixture.USER);
+        }
+    }
+}

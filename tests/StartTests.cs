@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+using Xunit;
+
+namespace Sunshine.Tests
+{
+    [Collection("app")]
+    public class StartTests
+    {
+        private readonly AppFixture app;
+
+        public StartTests(AppFixture _app)
+        {
+            app = _app;
+        }
+
+        [Fact]
+        public void StartOpensMainWindowOnHomePage()
+        {
+            Assert.True(app.UI(() => app.Form.Visible));
+            Assert.True(app.HomeShownAtStart);
+            Assert.Same(app.Form, MeetingLogic.Instance()._MainForm);
+        }
+
+        [Fact]
+        public void UserPanelShowsItsTemplatedList()
+        {
+            app.UI(() =>
+            {
+                using (Form host = new Form())
+                {
+                    global::MainForm.UserPanel panel = new global::MainForm.UserPanel();
+                    host.Controls.Add(panel);
+                    host.Show();
+                    Assert.IsType<DevExpress.XtraEditors.ListBoxControl>(panel.Controls[0]);
+                    Assert.True(panel.Controls[0].Visible);
+                }
+            });
+        }
+    }
+}
