@@ -32,9 +32,19 @@ namespace Sunshine.Tests
             server = StartServer(PORT);
 
             ManualResetEvent ready = new ManualResetEvent(false);
+            Exception failure = null;
             Thread ui = new Thread(() =>
             {
-                Form = global::MainForm.Program.Start();
+                try
+                {
+                    Form = global::MainForm.Program.Start();
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                    ready.Set();
+                    return;
+                }
                 Form.Shown += (s, e) =>
                 {
                     HomeShownAtStart = Get<Control>("btnRemoteScreening").Visible && !Get<Control>("btnLoginSubmit").Visible;
@@ -46,6 +56,7 @@ namespace Sunshine.Tests
             ui.IsBackground = true;
             ui.Start();
             Assert.True(ready.WaitOne(30000), "main window did not show");
+            Assert.Null(failure);
         }
 
         public static Process StartServer(int _port)

@@ -61,7 +61,7 @@ namespace Sunshine.Tests
 
         private bool UserListHas(string _nick)
         {
-            return app.UI(() => ((List<UserInfo>)app.Get<ListBoxControl>("listBoxUsers").DataSource).Any(u => u.Nick == _nick));
+            return app.UI(() => ((List<UserInfo>)app.Get<ListBoxControl>("listBoxUsers").DataSource ?? new List<UserInfo>()).Any(u => u.Nick == _nick));
         }
 
         private static bool Downloading(uint _session)

@@ -27,7 +27,7 @@ namespace Sunshine.Tests
             http.SPLIT(http.GET(web + "login", new Dictionary<string, string> { { "name", Name }, { "pwd", "pw" } }, 5000), ref param);
             Key = param["key"];
 
-            IO.Options options = new IO.Options { ForceNew = true, Transports = ImmutableList.Create("websocket") };
+            IO.Options options = new IO.Options { ForceNew = true, AutoConnect = false, Transports = ImmutableList.Create("websocket") };
             socket = IO.Socket(param["node_server"], options);
             foreach (string ev in new[] { "join", "leave", "chat", "command" })
             {
@@ -36,6 +36,7 @@ namespace Sunshine.Tests
             }
             bool connected = false;
             socket.On(Socket.EVENT_CONNECT, () => connected = true);
+            socket.Connect();
             Assert.True(AppFixture.WaitFor(() => connected));
             Emit("login", "keepalive", "key=" + Key + "&ip=127.0.0.1&port=5002&type=client");
         }

@@ -49,5 +49,32 @@ namespace Sunshine.Tests
             app.Click("btnScreeningExit_Click");
             Assert.Equal(0, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
         }
+
+        [Fact]
+        public void ProjectorStandsByFullScreenWithItsPassword()
+        {
+            app.Click("linkProjectorStandby_Click");
+            Assert.Equal(1, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
+            Assert.Equal("000001", app.UI(() => app.Get<LabelControl>("lbScreeningPwd").Text));
+            Assert.Equal(System.Windows.Forms.FormBorderStyle.None, app.UI(() => app.Form.FormBorderStyle));
+            Assert.Equal(1, MeetingLogic.Instance().CurrentMeeting.id);
+
+            app.Click("btnScreeningExit_Click");
+            app.Click("barBtnFullScreen_ItemClick");
+            Assert.Equal(0, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
+            Assert.Equal(System.Windows.Forms.FormBorderStyle.FixedSingle, app.UI(() => app.Form.FormBorderStyle));
+        }
+
+        [Fact]
+        public void FaceToFaceJoinsAgainRightAfterStopping()
+        {
+            Assert.Equal("000001", ProjectorLogic.Instance().CreatePassword());
+            Assert.True(ProjectorLogic.Instance().SetPassword("000001"));
+            for (int i = 0; i < 5; i++)
+            {
+                Assert.True(app.UI(() => MeetingLogic.Instance().StartFace2Face(ProjectorLogic.Instance().SERVER_URL, "000001")));
+                app.UI(() => MeetingLogic.Instance().StopFace2Face());
+            }
+        }
     }
 }

@@ -1,10 +1,15 @@
 #!/bin/bash
-# Builds everything (program, stand-ins, tests) and runs all tests under Mono and Xvfb;
-# the last line counts the passed and failed tests.
+# Builds everything (program, stand-ins, tests) and runs all tests under Mono on a private Xvfb
+# display; the last line counts the passed and failed tests.
 cd "$(dirname "$0")/.."
 (cd stubs/meeting-server && npm ci --silent --no-audit --no-fund) || exit 1
+display=$(mktemp)
+Xvfb -displayfd 3 -screen 0 1280x800x24 -nolisten tcp 3> "$display" 2> /dev/null &
+xvfb=$!
+trap 'kill $xvfb; rm -f "$display"; pkill -f "meeting-server/server.js (18090|8091)"' EXIT
+for i in $(seq 100); do [ -s "$display" ] && break; sleep 0.1; done
 rm -rf tests/TestResults
-xvfb-run -a -s "-screen 0 1280x800x24" dotnet test tests/Sunshine.Tests.csproj --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults
+DISPLAY=:$(cat "$display") dotnet test tests/Sunshine.Tests.csproj --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults
 rc=$?
 counters=$(grep -o '<Counters [^>]*' tests/TestResults/results.trx 2>/dev/null)
 passed=$(echo "$counters" | sed -n 's/.* passed="\([0-9]*\)".*/\1/p')

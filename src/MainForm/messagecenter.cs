@@ -42,10 +42,12 @@ namespace MainForm
 		}
 		/// <summary>
 		/// Socket is nulled so later sends return false. loginStruct and currentMeeting are kept,
-		/// so a later Start still has a pending meeting.
+		/// so a later Start still has a pending meeting. The handlers go first, so that a late
+		/// event of the closed socket cannot mark the next connection disconnected.
 		/// </summary>
 		public void Stop(){
 			if (socket!=null) {
+				socket.Off();
 				socket.Disconnect();
 				socket.Close();
 				Connected=false;
@@ -55,7 +57,7 @@ namespace MainForm
 		}
 		/// <summary>
 		/// Must run before Login, which reads userInfo.Company. AutoConnect is off, so the explicit
-		/// Connect call opens the connection.
+		/// Connect call at the end opens the connection.
 		/// </summary>
 		public void Start(String _uri, UserInfo _userInfo){
 			userInfo=_userInfo;
@@ -69,7 +71,6 @@ namespace MainForm
 			// Websocket only, with no polling fallback.
 			ioOptions.Transports=System.Collections.Immutable.ImmutableList.Create<String>("websocket");
 			socket=Quobject.SocketIoClientDotNet.Client.IO.Socket(_uri, ioOptions);
-			socket.Connect();
 			me["name"]=userInfo.Name;
 			me["key"]=userInfo.Key;
 			me["nick"]=userInfo.Nick;
@@ -202,6 +203,8 @@ namespace MainForm
 				toUser.Nick=to["nick"].ToString();
 				MeetingLogic.Instance().CommandNote(group, fromUser, toUser, command, content);
 			});
+			// Connected only once every handler is bound, so the connect event cannot be missed.
+			socket.Connect();
 		}
 		//登录统计服务器
 		public Boolean Login(Dictionary<String, String> paramList)
