@@ -1,3 +1,5 @@
+using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Navigation;
 using Xunit;
@@ -56,13 +58,16 @@ namespace Sunshine.Tests
             app.Click("linkProjectorStandby_Click");
             Assert.Equal(1, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
             Assert.Equal("000001", app.UI(() => app.Get<LabelControl>("lbScreeningPwd").Text));
-            Assert.Equal(System.Windows.Forms.FormBorderStyle.None, app.UI(() => app.Form.FormBorderStyle));
+            Assert.Equal(FormBorderStyle.None, app.UI(() => app.Form.FormBorderStyle));
             Assert.Equal(1, MeetingLogic.Instance().CurrentMeeting.id);
 
+            app.UI(() => typeof(global::MainForm.MainForm).GetMethod("MainForm_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(app.Form, new object[] { null, new KeyEventArgs(Keys.Escape) }));
+            Assert.Equal(FormBorderStyle.Sizable, app.UI(() => app.Form.FormBorderStyle));
+            Assert.True(app.UI(() => app.Get<Control>("sidePanel2").Visible));
+
             app.Click("btnScreeningExit_Click");
-            app.Click("barBtnFullScreen_ItemClick");
             Assert.Equal(0, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
-            Assert.Equal(System.Windows.Forms.FormBorderStyle.FixedSingle, app.UI(() => app.Form.FormBorderStyle));
         }
 
         [Fact]

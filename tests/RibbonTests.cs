@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using System.Drawing;
+using System.Threading;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -19,10 +21,10 @@ namespace Sunshine.Tests
             app = _app;
         }
 
-        private static T OpenForm<T>() where T : Form
+        private T OpenForm<T>() where T : Form
         {
             T form = null;
-            Assert.True(AppFixture.WaitFor(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null));
+            Assert.True(AppFixture.WaitFor(() => (form = app.UI(() => Application.OpenForms.OfType<T>().FirstOrDefault())) != null));
             return form;
         }
 
@@ -64,7 +66,7 @@ namespace Sunshine.Tests
                 move.Invoke(picker, new object[] { new MouseEventArgs(MouseButtons.Left, 0, 240, 130, 0) });
                 up.Invoke(picker, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 240, 130, 0) });
             });
-            Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Form.Visible) && Application.OpenForms.OfType<CaptureImageTool>().Count() == 0));
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Form.Visible && Application.OpenForms.OfType<CaptureImageTool>().Count() == 0)));
             Rectangle zone = new Rectangle(MeetingLogic.Instance().zoneX, MeetingLogic.Instance().zoneY, MeetingLogic.Instance().zoneW, MeetingLogic.Instance().zoneH);
             Assert.Equal(new Rectangle(40, 30, 200, 100), zone);
             Assert.Equal(-3, MeetingLogic.Instance().VideoDevice);
@@ -78,7 +80,51 @@ namespace Sunshine.Tests
             global::MainForm.AboutBihutong about = OpenForm<global::MainForm.AboutBihutong>();
             Assert.Contains("壁虎投影", app.UI(() => about.Text));
             app.UI(() => ((IButtonControl)about.AcceptButton).PerformClick());
-            Assert.True(AppFixture.WaitFor(() => Application.OpenForms.OfType<global::MainForm.AboutBihutong>().Count() == 0));
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => Application.OpenForms.OfType<global::MainForm.AboutBihutong>().Count() == 0)));
+        }
+
+        [Fact]
+        public void DocumentOpensIntoTheShareFrameAndCloses()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "agenda.txt");
+            System.IO.File.WriteAllText(path, "第一项：投影");
+            MeetingLogic.Instance().zoneW = 0;
+            app.Form.BeginInvoke((MethodInvoker)(() => app.Click("barBtnPPT_ItemClick")));
+            // The file dialog is answered from the keyboard, as a user does: type the path, press Enter.
+            Assert.True(AppFixture.WaitFor(() => Xdotool("search --onlyvisible --name ^Open$") != ""));
+            Thread.Sleep(500);
+            Xdotool("type --delay 20 " + path);
+            Xdotool("key Return");
+            bool opened = AppFixture.WaitFor(() => MeetingLogic.Instance().VideoDevice == -3 && MeetingLogic.Instance().zoneW > 0);
+            if (!opened) Xdotool("key Escape");
+            Assert.True(opened);
+            AxEDOfficeLib.AxEDOffice office = app.Get<AxEDOfficeLib.AxEDOffice>("axOfficeCtrl");
+            Assert.Contains(app.UI(() => Flatten(office).Select(c => c.Text).ToList()), t => t == "第一项：投影");
+            Assert.Equal(0, app.UI(() => app.Get<DevExpress.XtraBars.Navigation.NavigationFrame>("navVideFrame").SelectedPageIndex));
+
+            app.Click("barBtnCloseDoc_ItemClick");
+            Assert.Equal(1, app.UI(() => app.Get<DevExpress.XtraBars.Navigation.NavigationFrame>("navVideFrame").SelectedPageIndex));
+            MeetingLogic.Instance().StopVideoCapture();
+        }
+
+        private static string Xdotool(string _args)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("xdotool", _args) { UseShellExecute = false, RedirectStandardOutput = true };
+            using (Process p = Process.Start(info))
+            {
+                string output = p.StandardOutput.ReadToEnd().Trim();
+                p.WaitForExit();
+                return output;
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Flatten(Control _parent)
+        {
+            foreach (Control c in _parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Flatten(c)) yield return d;
+            }
         }
     }
 }

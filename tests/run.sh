@@ -9,7 +9,7 @@ xvfb=$!
 trap 'kill $xvfb; rm -f "$display"; pkill -f "meeting-server/server.js (18090|8091)"' EXIT
 for i in $(seq 100); do [ -s "$display" ] && break; sleep 0.1; done
 rm -rf tests/TestResults
-DISPLAY=:$(cat "$display") dotnet test tests/Sunshine.Tests.csproj --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults
+DISPLAY=:$(cat "$display") timeout 1200 dotnet test tests/Sunshine.Tests.csproj --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults
 rc=$?
 counters=$(grep -o '<Counters [^>]*' tests/TestResults/results.trx 2>/dev/null)
 passed=$(echo "$counters" | sed -n 's/.* passed="\([0-9]*\)".*/\1/p')
