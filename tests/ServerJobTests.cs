@@ -90,5 +90,33 @@ namespace Sunshine.Tests
             Assert.Equal(0, MeetingLogic.Instance().GetUsers(MeetingLogic.Instance().userInfo.Company.CompanyID, ref users, ref msg));
             Assert.Contains(users, u => u.Name == AppFixture.USER);
         }
+
+        [Fact]
+        public void CreatorSetsParametersAndModesOfTheMeeting()
+        {
+            app.EnsureLogin();
+            MeetingInfo meeting = new MeetingInfo();
+            string msg = "";
+            Assert.Equal(0, MeetingLogic.Instance().FastCreateMeeting("data", ref meeting, ref msg));
+            Assert.Equal(0, MeetingLogic.Instance().JoinMeetingByPwd(meeting.password, ref meeting, ref msg));
+
+            List<VideoParamSrv> video = new List<VideoParamSrv>(), data = new List<VideoParamSrv>();
+            List<AudioParamSrv> audio = new List<AudioParamSrv>();
+            uint mvp = 0, mdp = 0, map = 0;
+            Assert.Equal(0, MeetingLogic.Instance().GetParamList(meeting.id.ToString(), ref video, ref data, ref audio, ref mvp, ref mdp, ref map, ref msg));
+            Assert.NotEmpty(video);
+            Assert.NotEmpty(audio);
+            VideoParamSrv chosen = video[0].Resolution == meeting.VideoParam.nPicWidth + "*" + meeting.VideoParam.nPicHeight ? video[1] : video[0];
+            Assert.Equal(0, MeetingLogic.Instance().SetMeetingParam(meeting.id.ToString(), chosen, data[0], audio[0], true, ref msg));
+            MeetingInfo changed = new MeetingInfo();
+            Assert.Equal(0, MeetingLogic.Instance().JoinMeetingByPwd(meeting.password, ref changed, ref msg));
+            Assert.StartsWith(chosen.Resolution + "|", changed.videoparam);
+
+            Assert.Equal(0, MeetingLogic.Instance().ChangeShowMode("mainshow", ref msg));
+            Assert.Equal(0, MeetingLogic.Instance().ChangeMeetingType(MeetingInfo.TYPE_MIX, ref msg));
+            Assert.Equal(0, MeetingLogic.Instance().RequestComment(true, ref msg));
+            Assert.Equal(0, MeetingLogic.Instance().UserFeedback("很好用", "owner@test.cn", ref msg));
+            MeetingLogic.Instance().FastCloseMeeting(meeting.id.ToString(), ref msg);
+        }
     }
 }

@@ -6,8 +6,11 @@ cd "$(dirname "$0")/.."
 display=$(mktemp)
 Xvfb -displayfd 3 -screen 0 1280x800x24 -nolisten tcp 3> "$display" 2> /dev/null &
 xvfb=$!
-trap 'kill $xvfb; rm -f "$display"; pkill -f "meeting-server/server.js (18090|8091)"' EXIT
-for i in $(seq 100); do [ -s "$display" ] && break; sleep 0.1; done
+trap 'kill $xvfb; wait $xvfb; rm -f "$display"; pkill -f "meeting-server/server.js (18090|8091)"' EXIT
+for i in $(seq 100); do
+    [ -s "$display" ] && DISPLAY=:$(cat "$display") xdotool getdisplaygeometry > /dev/null 2>&1 && break
+    sleep 0.1
+done
 rm -rf tests/TestResults
 DISPLAY=:$(cat "$display") timeout 1200 dotnet test tests/Sunshine.Tests.csproj --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults
 rc=$?
