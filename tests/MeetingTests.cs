@@ -176,5 +176,27 @@ namespace Sunshine.Tests
             Assert.Equal(0, MeetingLogic.Instance().CurrentMeeting.id);
             creator.Close();
         }
+
+        [Fact]
+        public void OwnRouteStartsOnlyTheUploadsItTurnsOn()
+        {
+            string route = "state=0&meetingid=7&name=n&at=t&status=start&type=data&videoparam=640*360|15|500|1|1|1&audioparam=8000|1|20"
+                + "&dataparam=640*360|15|500|1|1|1&voiceactive=0&password=000007&creator=x&num=1&vsession0=71&nickname0=me&vkey0=vk"
+                + "&vip0=127.0.0.1&vport0=5000&asession0=72&akey0=ak&aip0=127.0.0.1&aport0=5000&ckey0=" + MeetingLogic.Instance().userInfo.Key;
+            Func<bool> uploading = () =>
+            {
+                Dictionary<int, SessionMointor> status = new Dictionary<int, SessionMointor>();
+                MeetingLogic.Instance().GetLocalSessionStatus(ref status);
+                return status.Values.Any(s => s.islocal);
+            };
+
+            MeetingLogic.Instance().CommandNote("7", null, null, "getroutesimple", route + "&vup0=False&aup0=False");
+            Assert.False(uploading());
+            MeetingLogic.Instance().CommandNote("7", null, null, "getroutesimple", route + "&vup0=False&aup0=True");
+            Assert.True(uploading());
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => ((WindowsUIButton)app.Get<WindowsUIButtonPanel>("winUIBtnControl").Buttons[1]).IsChecked)));
+            LeaveMeeting();
+            Assert.False(uploading());
+        }
     }
 }
