@@ -54,6 +54,13 @@ namespace Sunshine.Tests
             });
         }
 
+        /// <summary>The peer leaves; the program has seen it once the user list drops it.</summary>
+        private void ClosePeer(Peer _peer)
+        {
+            _peer.Close();
+            Assert.True(AppFixture.WaitFor(() => !UserListHas(_peer.Nick)));
+        }
+
         private bool PanelShows(string _name)
         {
             return app.UI(() => app.Get<global::MainForm.LBPanel[]>("m_LbVideoPanel").Any(p => p.status && p.name == _name));
@@ -100,8 +107,7 @@ namespace Sunshine.Tests
             Assert.True(AppFixture.WaitFor(() => !PanelShows("来宾甲")));
             Assert.False(Downloading(video));
 
-            peer.Close();
-            Assert.True(AppFixture.WaitFor(() => !UserListHas("来宾甲")));
+            ClosePeer(peer);
             LeaveMeeting();
         }
 
@@ -120,7 +126,7 @@ namespace Sunshine.Tests
             app.Click("btnChatSend_Click");
             Assert.Contains("我：收到", app.UI(() => app.Get<RichTextBox>("rtbChatMessage").Text));
             Assert.True(peer.Got("chat", o => (string)o["message"] == "收到" && (string)o["from"]["nick"] == AppFixture.NICK));
-            peer.Close();
+            ClosePeer(peer);
             LeaveMeeting();
         }
 
@@ -130,6 +136,7 @@ namespace Sunshine.Tests
             int id = CreateAndJoinFromWindow();
             Peer peer = new Peer(NewName(), "来宾丙");
             peer.Join(id);
+            Assert.True(AppFixture.WaitFor(() => UserListHas("来宾丙")));
             WindowsUIButtonPanel buttons = app.Get<WindowsUIButtonPanel>("winUIBtnControl");
             string error = "";
 
@@ -149,7 +156,7 @@ namespace Sunshine.Tests
 
             Assert.True(MeetingLogic.Instance().NRequestShare(false, ref error));
             Assert.True(AppFixture.WaitFor(() => !MeetingLogic.Instance().Sharing));
-            peer.Close();
+            ClosePeer(peer);
             LeaveMeeting();
         }
 

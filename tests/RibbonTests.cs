@@ -107,14 +107,19 @@ namespace Sunshine.Tests
             MeetingLogic.Instance().StopVideoCapture();
         }
 
+        /// <summary>Runs xdotool, again when it could not reach the display.</summary>
         private static string Xdotool(string _args)
         {
-            ProcessStartInfo info = new ProcessStartInfo("xdotool", _args) { UseShellExecute = false, RedirectStandardOutput = true };
-            using (Process p = Process.Start(info))
+            for (int i = 0; ; i++)
             {
-                string output = p.StandardOutput.ReadToEnd().Trim();
-                p.WaitForExit();
-                return output;
+                ProcessStartInfo info = new ProcessStartInfo("xdotool", _args) { UseShellExecute = false, RedirectStandardOutput = true };
+                using (Process p = Process.Start(info))
+                {
+                    string output = p.StandardOutput.ReadToEnd().Trim();
+                    p.WaitForExit();
+                    if (p.ExitCode == 0 || i == 10) return output;
+                }
+                Thread.Sleep(100);
             }
         }
 

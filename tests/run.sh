@@ -11,9 +11,17 @@ for i in $(seq 100); do
     [ -s "$display" ] && DISPLAY=:$(cat "$display") xdotool getdisplaygeometry > /dev/null 2>&1 && break
     sleep 0.1
 done
-rm -rf tests/TestResults
-DISPLAY=:$(cat "$display") timeout 1200 dotnet test tests/Sunshine.Tests.csproj --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults
-rc=$?
+# Connecting to Xvfb fails now and then on this machine (EAGAIN); a run that lost its display
+# that way, or whose test host crashed, is run again (three tries at most).
+log=$(mktemp)
+for attempt in 1 2 3; do
+    rm -rf tests/TestResults
+    DISPLAY=:$(cat "$display") timeout 1200 dotnet test tests/Sunshine.Tests.csproj --logger "trx;LogFileName=results.trx" --results-directory tests/TestResults 2>&1 | tee "$log"
+    rc=${PIPESTATUS[0]}
+    grep -q "System.Windows.Forms.XplatUI\|Test host process crashed" "$log" || break
+    echo "the test host lost its X display or crashed; running the tests again"
+done
+rm -f "$log"
 counters=$(grep -o '<Counters [^>]*' tests/TestResults/results.trx 2>/dev/null)
 passed=$(echo "$counters" | sed -n 's/.* passed="\([0-9]*\)".*/\1/p')
 failed=$(echo "$counters" | sed -n 's/.* failed="\([0-9]*\)".*/\1/p')
