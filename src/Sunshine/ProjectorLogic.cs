@@ -98,10 +98,12 @@ namespace Sunshine
             {
                 return false;
             }
+            string ip = ProjectorIP;
+            int port = Port;
             int split = command.IndexOf(' ');
             ProcessStartInfo info = new ProcessStartInfo();
             info.FileName = split < 0 ? command : command.Substring(0, split);
-            info.Arguments = (split < 0 ? "" : command.Substring(split + 1) + " ") + Port;
+            info.Arguments = (split < 0 ? "" : command.Substring(split + 1) + " ") + port;
             info.UseShellExecute = false;
             try
             {
@@ -117,7 +119,7 @@ namespace Sunshine
             {
                 try
                 {
-                    using (TcpClient client = new TcpClient(ProjectorIP, Port))
+                    using (TcpClient client = new TcpClient(ip, port))
                     {
                         return true;
                     }
