@@ -19,6 +19,7 @@ namespace Sunshine.Tests
     public class AppFixture : IDisposable
     {
         public const int PORT = 18090;
+        public static readonly string WEB = "http://127.0.0.1:" + PORT + "/control/";
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
         private readonly Process server;
         public MainForm.MainForm Form;

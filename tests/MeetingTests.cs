@@ -54,6 +54,15 @@ namespace Sunshine.Tests
             });
         }
 
+        /// <summary>A second client joins; the program has seen it once the user list shows it.</summary>
+        private Peer JoinPeer(int _meetingId, string _nick)
+        {
+            Peer peer = new Peer(NewName(), _nick);
+            peer.Join(_meetingId);
+            Assert.True(AppFixture.WaitFor(() => UserListHas(_nick)));
+            return peer;
+        }
+
         /// <summary>The peer leaves; the program has seen it once the user list drops it.</summary>
         private void ClosePeer(Peer _peer)
         {
@@ -93,9 +102,7 @@ namespace Sunshine.Tests
         public void ServerRoutesOpenAndReleaseVideoPanelsAndDownloads()
         {
             int id = CreateAndJoinFromWindow();
-            Peer peer = new Peer(NewName(), "来宾甲");
-            peer.Join(id);
-            Assert.True(AppFixture.WaitFor(() => UserListHas("来宾甲")));
+            Peer peer = JoinPeer(id, "来宾甲");
 
             peer.Command(id, "requestshare", "key=" + peer.Key + "&meetingid=" + id + "&share=1");
             Assert.True(AppFixture.WaitFor(() => PanelShows("来宾甲")));
@@ -115,9 +122,7 @@ namespace Sunshine.Tests
         public void ChatTravelsBetweenTheClients()
         {
             int id = CreateAndJoinFromWindow();
-            Peer peer = new Peer(NewName(), "来宾乙");
-            peer.Join(id);
-            Assert.True(AppFixture.WaitFor(() => UserListHas("来宾乙")));
+            Peer peer = JoinPeer(id, "来宾乙");
 
             peer.Chat(id, "大家好 & 欢迎");
             Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Get<RichTextBox>("rtbChatMessage").Text).Contains("来宾乙: 大家好 & 欢迎")));
@@ -134,9 +139,7 @@ namespace Sunshine.Tests
         public void ShareAndSpeakRequestsStartUploadsAndCreatorMutesOthers()
         {
             int id = CreateAndJoinFromWindow();
-            Peer peer = new Peer(NewName(), "来宾丙");
-            peer.Join(id);
-            Assert.True(AppFixture.WaitFor(() => UserListHas("来宾丙")));
+            Peer peer = JoinPeer(id, "来宾丙");
             WindowsUIButtonPanel buttons = app.Get<WindowsUIButtonPanel>("winUIBtnControl");
             string error = "";
 
@@ -165,7 +168,7 @@ namespace Sunshine.Tests
         {
             Peer creator = new Peer(NewName(), "发起人");
             Dictionary<string, string> param = new Dictionary<string, string>();
-            string web = "http://127.0.0.1:" + AppFixture.PORT + "/control/";
+            string web = AppFixture.WEB;
             http.SPLIT(http.GET(web + "fastcreatemeeting", new Dictionary<string, string> { { "key", creator.Key }, { "type", "data" } }, 5000), ref param);
             creator.Join(Convert.ToInt32(param["meetingid"]));
 

@@ -21,7 +21,7 @@ namespace Sunshine.Tests
         {
             Name = _name;
             Nick = _nick;
-            string web = "http://127.0.0.1:" + AppFixture.PORT + "/control/";
+            string web = AppFixture.WEB;
             Dictionary<string, string> param = new Dictionary<string, string>();
             http.GET(web + "register", new Dictionary<string, string> { { "name", Name }, { "pwd", "pw" }, { "nick", Nick }, { "invitecode", "1001" } }, 5000);
             http.SPLIT(http.GET(web + "login", new Dictionary<string, string> { { "name", Name }, { "pwd", "pw" } }, 5000), ref param);
