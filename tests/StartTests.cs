@@ -19,6 +19,10 @@ namespace Sunshine.Tests
             Assert.True(app.UI(() => app.Form.Visible));
             Assert.True(app.HomeShownAtStart);
             Assert.Same(app.Form, MeetingLogic.Instance()._MainForm);
+            // the home page's background and its four buttons are drawn from MainForm.resx
+            Assert.NotNull(app.UI(() => app.Get<Control>("navigationPage1").BackgroundImage));
+            foreach (string button in new[] { "btnScreening", "btnFaceScreening", "btnRemoteScreening", "btnBoardcasting" })
+                Assert.NotNull(app.UI(() => app.Get<Control>(button).BackgroundImage));
         }
 
         [Fact]
