@@ -124,6 +124,22 @@ namespace Sunshine.Tests
             return _cond();
         }
 
+        /// <summary>Runs xdotool, again when it could not reach the display.</summary>
+        public static string Xdotool(string _args)
+        {
+            for (int i = 0; ; i++)
+            {
+                ProcessStartInfo info = new ProcessStartInfo("xdotool", _args) { UseShellExecute = false, RedirectStandardOutput = true };
+                using (Process p = Process.Start(info))
+                {
+                    string output = p.StandardOutput.ReadToEnd().Trim();
+                    p.WaitForExit();
+                    if (p.ExitCode == 0 || i == 10) return output;
+                }
+                Thread.Sleep(100);
+            }
+        }
+
         public void Dispose()
         {
             ProjectorLogic.Instance().StopServer();

@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Navigation;
@@ -59,11 +58,12 @@ namespace Sunshine.Tests
             Assert.Equal(1, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
             Assert.Equal("000001", app.UI(() => app.Get<LabelControl>("lbScreeningPwd").Text));
             Assert.Equal(FormBorderStyle.None, app.UI(() => app.Form.FormBorderStyle));
+            Assert.EndsWith("投影密码000001", app.UI(() => app.Form.Text));
             Assert.Equal(1, MeetingLogic.Instance().CurrentMeeting.id);
 
-            app.UI(() => typeof(global::MainForm.MainForm).GetMethod("MainForm_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(app.Form, new object[] { null, new KeyEventArgs(Keys.Escape) }));
-            Assert.Equal(FormBorderStyle.Sizable, app.UI(() => app.Form.FormBorderStyle));
+            // Escape pressed on the full-screen window, as a user presses it
+            AppFixture.Xdotool("mousemove 640 400 key Escape");
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Form.FormBorderStyle) == FormBorderStyle.Sizable));
             Assert.True(app.UI(() => app.Get<Control>("sidePanel2").Visible));
 
             app.Click("btnScreeningExit_Click");

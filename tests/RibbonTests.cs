@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.Drawing;
 using System.Threading;
 using System.Linq;
@@ -91,12 +90,12 @@ namespace Sunshine.Tests
             MeetingLogic.Instance().zoneW = 0;
             app.Form.BeginInvoke((MethodInvoker)(() => app.Click("barBtnPPT_ItemClick")));
             // The file dialog is answered from the keyboard, as a user does: type the path, press Enter.
-            Assert.True(AppFixture.WaitFor(() => Xdotool("search --onlyvisible --name ^Open$") != ""));
+            Assert.True(AppFixture.WaitFor(() => AppFixture.Xdotool("search --onlyvisible --name ^Open$") != ""));
             Thread.Sleep(500);
-            Xdotool("type --delay 20 " + path);
-            Xdotool("key Return");
+            AppFixture.Xdotool("type --delay 20 " + path);
+            AppFixture.Xdotool("key Return");
             bool opened = AppFixture.WaitFor(() => MeetingLogic.Instance().VideoDevice == -3 && MeetingLogic.Instance().zoneW > 0);
-            if (!opened) Xdotool("key Escape");
+            if (!opened) AppFixture.Xdotool("key Escape");
             Assert.True(opened);
             AxEDOfficeLib.AxEDOffice office = app.Get<AxEDOfficeLib.AxEDOffice>("axOfficeCtrl");
             Assert.Contains(app.UI(() => Flatten(office).Select(c => c.Text).ToList()), t => t == "第一项：投影");
@@ -105,22 +104,6 @@ namespace Sunshine.Tests
             app.Click("barBtnCloseDoc_ItemClick");
             Assert.Equal(1, app.UI(() => app.Get<DevExpress.XtraBars.Navigation.NavigationFrame>("navVideFrame").SelectedPageIndex));
             MeetingLogic.Instance().StopVideoCapture();
-        }
-
-        /// <summary>Runs xdotool, again when it could not reach the display.</summary>
-        private static string Xdotool(string _args)
-        {
-            for (int i = 0; ; i++)
-            {
-                ProcessStartInfo info = new ProcessStartInfo("xdotool", _args) { UseShellExecute = false, RedirectStandardOutput = true };
-                using (Process p = Process.Start(info))
-                {
-                    string output = p.StandardOutput.ReadToEnd().Trim();
-                    p.WaitForExit();
-                    if (p.ExitCode == 0 || i == 10) return output;
-                }
-                Thread.Sleep(100);
-            }
         }
 
         private static System.Collections.Generic.IEnumerable<Control> Flatten(Control _parent)

@@ -229,9 +229,9 @@ namespace MainForm
                 bool status = MeetingLogic.Instance().StartFace2Face(ProjectorLogic.Instance().SERVER_URL, pwd);
                 if (status)
                 {
+                    this.lbScreeningPwd.Text = pwd;
                     this.barBtnFullScreen_ItemClick(null, null);
                     this.eCurrentMode = Mode.PROJECTOR;
-                    this.lbScreeningPwd.Text = pwd;
                     this.mainNavFrame.SelectedPageIndex = 1;
                 }
                 else
@@ -516,6 +516,17 @@ namespace MainForm
 
             //一定要保留 
             base.WndProc(ref m);
+        }
+
+        //全屏时按在子控件上的键，同样交给按键按下响应
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            if (m.Msg == 0x100 && bFullScreen)
+            {
+                this.barBtnFullScreen_ItemClick(null, null);
+                return true;
+            }
+            return base.ProcessKeyPreview(ref m);
         }
 
 

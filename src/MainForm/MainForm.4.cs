@@ -653,6 +653,8 @@ namespace MainForm
                 this.FormBorderStyle = FormBorderStyle.None;
                 this.WindowState = FormWindowState.Maximized;
                 this.Text = "按任意键退出全屏显示，投影密码" + lbScreeningPwd.Text;
+                //焦点交给窗体，按键不再落到已隐藏的控件上
+                this.Focus();
             }
         }
         #endregion

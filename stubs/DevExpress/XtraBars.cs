@@ -251,7 +251,10 @@ namespace DevExpress.XtraBars.Alerter
                 open.Remove(form);
             };
             open.Add(form);
+            // Mono focuses a form it shows; a disabled one cannot take the focus from the window
+            form.Enabled = false;
             form.Show();
+            form.Enabled = true;
             timer.Start();
         }
     }
