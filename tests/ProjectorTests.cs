@@ -71,6 +71,38 @@ namespace Sunshine.Tests
         }
 
         [Fact]
+        public void FaceReturnWithoutSessionGoesHome()
+        {
+            UserInfo user = MeetingLogic.Instance().userInfo;
+            string key = user.Key;
+            user.Key = null; // as before any login or face session
+            try
+            {
+                app.Click("btnFaceScreening_Click");
+                app.Click("btnFaceIntroReturn_Click");
+            }
+            finally
+            {
+                user.Key = key;
+            }
+            Assert.Equal(0, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
+        }
+
+        [Fact]
+        public void FailedProjectorJoinLeavesLoginWorking()
+        {
+            app.EnsureLogin();
+            // a well-formed password with no projector behind it (127.0.0.2)
+            app.UI(() => app.Get<TextEdit>("teProjectorPwd").Text = "000002");
+            app.Click("btnProjectorJoin_Click");
+            Assert.Equal("未能加入！", app.UI(() => app.Get<LabelControl>("lbProjectorErrMsg").Text));
+            app.Click("btnWirelessIntroReturn_Click");
+
+            string msg = "";
+            Assert.Equal(0, MeetingLogic.Instance().Login(AppFixture.USER, AppFixture.PWD, ref msg));
+        }
+
+        [Fact]
         public void FaceToFaceJoinsAgainRightAfterStopping()
         {
             Assert.Equal("000001", ProjectorLogic.Instance().CreatePassword());

@@ -335,12 +335,12 @@ namespace MainForm
 				{
 					if(flag)
 					{
-						content=HttpUtility.UrlEncode(keyValue.Key.ToString(), code)+"="+HttpUtility.UrlEncode(keyValue.Value.ToString(), code);
+						content=HttpUtility.UrlEncode(keyValue.Key.ToString(), code)+"="+HttpUtility.UrlEncode(keyValue.Value, code);
 						flag = false;
 					}
 					else
 					{
-						content+="&"+HttpUtility.UrlEncode(keyValue.Key.ToString(), code)+"="+HttpUtility.UrlEncode(keyValue.Value.ToString(), code);
+						content+="&"+HttpUtility.UrlEncode(keyValue.Key.ToString(), code)+"="+HttpUtility.UrlEncode(keyValue.Value, code);
 					}
 				}
 			}

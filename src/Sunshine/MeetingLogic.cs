@@ -2193,6 +2193,8 @@ namespace Sunshine
             }
             else
             {
+                clientCenter.Stop();
+                messageCenter = serverCenter;
                 return false;
             }
         }
