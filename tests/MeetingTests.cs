@@ -119,6 +119,24 @@ namespace Sunshine.Tests
         }
 
         [Fact]
+        public void LeavingWhilePeerSharesReleasesItsPanelAndJoiningAgainRestartsIt()
+        {
+            int id = CreateAndJoinFromWindow();
+            Peer peer = JoinPeer(id, "来宾丁");
+            peer.Command(id, "requestshare", "key=" + peer.Key + "&meetingid=" + id + "&share=1");
+            Assert.True(AppFixture.WaitFor(() => PanelShows("来宾丁")));
+            uint video = SessionOf(peer, "vsession");
+
+            LeaveMeeting();
+            Assert.False(PanelShows("来宾丁"));
+            app.Click("btnRemoteIntroJoin_Click");
+            Assert.True(AppFixture.WaitFor(() => PanelShows("来宾丁") && Downloading(video)));
+
+            ClosePeer(peer);
+            LeaveMeeting();
+        }
+
+        [Fact]
         public void ChatTravelsBetweenTheClients()
         {
             int id = CreateAndJoinFromWindow();

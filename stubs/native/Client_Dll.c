@@ -59,8 +59,9 @@ typedef void (*tDecodeReslutionCallback)(int type, int width, int height);
 /* eAction */
 enum { START_CAP, START_ENCODE, STOP_CAP, STOP_ENCODE, START_DECODE, STOP_DECODE,
        START_LOCALVIEW, STOP_LOCALVIEW, MAIN_SHOW, FULL_SHOW, SHOW, HIDE };
-/* DllInterface.DESKTOP .. HANDLE_ZONE: screen sources besides the listed cameras */
-enum { DESKTOP = -2, HANDLE_ZONE = -4 };
+/* DllInterface.DESKTOP .. HANDLE_ZONE: screen sources besides the listed cameras; audio
+   device -1 is the computer's own sound */
+enum { DESKTOP = -2, HANDLE_ZONE = -4, COMPUTER_SOUND = -1 };
 enum { CAP = 1, ENC = 2, DEC = 4, VIEW = 8 };
 enum { MAXUNIT = 64, MAXSESS = 64, MAXDEV = 10, SLOT = 255, MONITOR_CAP = 10240 };
 
@@ -85,6 +86,8 @@ typedef struct {
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
 static unit units[MAXUNIT];
 static session sessions[MAXSESS];
+/* ids of the downloads that StopNetAll ended: stopping one of them later still succeeds */
+static uint32_t ended[MAXSESS];
 static FILE *logfile;
 static char auth_key[256];
 static int net_fd = -1, net_port, rtmp_fd = -1, video_autohide, data_autohide;
@@ -297,7 +300,8 @@ int DataContainerAutoHide(BOOL enable)
     return 0;
 }
 
-/* Whether device id may capture/encode/view: a listed device, or a screen source for video;
+/* Whether device id may capture/encode/view: a listed device, a screen source for video or
+   the computer's sound for audio;
    decoding needs a running download of that session. */
 static int valid(int audio, int id, unsigned what)
 {
@@ -305,7 +309,7 @@ static int valid(int audio, int id, unsigned what)
     if (what == DEC)
         return id > 0 && session_find(0, (uint32_t)id, 0) != NULL;
     return (id >= 0 && id < device_names(audio, names))
-           || (!audio && id >= HANDLE_ZONE && id <= DESKTOP);
+           || (!audio && id >= HANDLE_ZONE && id <= DESKTOP) || (audio && id == COMPUTER_SOUND);
 }
 
 /* Applies an eAction to a device; FALSE for an unknown action, a device that cannot do it,
@@ -429,18 +433,26 @@ BOOL StartNetDownload(sRoute r)
 BOOL StopNetDownload(uint32_t id)
 {
     session *s;
+    BOOL ok;
+    int i;
     pthread_mutex_lock(&lock);
-    if ((s = session_find(0, id, 0)) != NULL) {
+    if ((ok = (s = session_find(0, id, 0)) != NULL)) {
         s->used = 0;
         logmsg("download stop session=%u", id);
     }
+    for (i = 0; id && i < MAXSESS; i++)
+        if (ended[i] == id)
+            ended[i] = 0, ok = 1;
     pthread_mutex_unlock(&lock);
-    return s != NULL;
+    return ok;
 }
 
 BOOL StopNetAll(void)
 {
+    int i;
     pthread_mutex_lock(&lock);
+    for (i = 0; i < MAXSESS; i++)
+        ended[i] = sessions[i].used && !sessions[i].local ? sessions[i].id : 0;
     memset(sessions, 0, sizeof sessions);
     logmsg("StopNetAll");
     pthread_mutex_unlock(&lock);
