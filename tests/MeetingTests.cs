@@ -137,6 +137,19 @@ namespace Sunshine.Tests
         }
 
         [Fact]
+        public void QualityItemSetsTheMeetingsVideoPresetForLaterMembers()
+        {
+            int id = CreateAndJoinFromWindow();
+            app.Click("barCheckItemSuperHigh_CheckedChanged");
+            Peer peer = JoinPeer(id, "来宾戊");
+            Assert.True(peer.Got("command", o => ((string)o["content"]).Contains("videoparam=1920*1080")));
+            app.Click("barCheckItemFluency_CheckedChanged");
+            Assert.True(peer.Got("command", o => ((string)o["content"]).Contains("videoparam=640*360")));
+            ClosePeer(peer);
+            LeaveMeeting();
+        }
+
+        [Fact]
         public void ChatTravelsBetweenTheClients()
         {
             int id = CreateAndJoinFromWindow();

@@ -52,6 +52,17 @@ namespace Sunshine.Tests
         }
 
         [Fact]
+        public void MicrophoneSwitchStopsThePreviousCapture()
+        {
+            app.Click("barCheckAudio1_CheckedChanged");
+            app.Click("barCheckAudioComputer_CheckedChanged");
+            Assert.Equal(-1, MeetingLogic.Instance().AudioDevice);
+            // the engine refuses to stop a capture that does not run
+            Assert.False(DllInterface.ControlAudioDevice(0, DllInterface.eAction.STOP_CAP));
+            Assert.True(DllInterface.ControlAudioDevice(-1, DllInterface.eAction.STOP_CAP));
+        }
+
+        [Fact]
         public void ScreenZonePickedByDragBecomesCaptureZone()
         {
             app.Form.BeginInvoke((MethodInvoker)(() => typeof(global::MainForm.MainForm).GetMethod("barBtnZone_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(app.Form, new object[] { null, null })));

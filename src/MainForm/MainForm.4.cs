@@ -669,14 +669,39 @@ namespace MainForm
 
         private void barCheckItemFluency_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            ProcessQualityChange(0);
         }
 
         private void barCheckItemSuperHigh_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            ProcessQualityChange(2);
         }
 
         private void barCheckItemHigh_CheckedChanged(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            ProcessQualityChange(1);
+        }
+
+        //带宽设置：0 流畅取带宽最低的视频参数，2 超高品质取最高的，1 高品质取次高的；数据、音频参数与语音激励不变
+        private void ProcessQualityChange(int _quality)
+        {
+            string meetingId = MeetingLogic.Instance().CurrentMeeting.id.ToString();
+            string error = "";
+            List<VideoParamSrv> videoParams = new List<VideoParamSrv>();
+            List<VideoParamSrv> dataParams = new List<VideoParamSrv>();
+            List<AudioParamSrv> audioParams = new List<AudioParamSrv>();
+            uint mvp = 0, mdp = 0, map = 0;
+            if (MeetingLogic.Instance().GetParamList(meetingId, ref videoParams, ref dataParams, ref audioParams, ref mvp, ref mdp, ref map, ref error) == 0)
+            {
+                videoParams.Sort((a, b) => a.Bandwidth.CompareTo(b.Bandwidth));
+                VideoParamSrv video = videoParams[_quality == 0 ? 0 : Math.Max(0, videoParams.Count - 3 + _quality)];
+                if (MeetingLogic.Instance().SetMeetingParam(meetingId, video, dataParams.Find(p => p.ID == mdp), audioParams.Find(p => p.ID == map),
+                    MeetingLogic.Instance().CurrentMeeting.voiceative != 0, ref error) == 0)
+                {
+                    return;
+                }
+            }
+            XtraMessageBox.Show(error);
         }
 
         #region comman of view

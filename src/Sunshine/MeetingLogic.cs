@@ -305,11 +305,20 @@ namespace Sunshine
 
         Int32 StartAudioCapture(Int32 _deviceId = -9999)
         {
+            if (_deviceId == -9999)
+            {
+                _deviceId = m_currentAudioDevice;
+            }
+
+            DllInterface.ControlAudioDevice(_deviceId, DllInterface.eAction.START_CAP, CurrentMeeting.AudioParam);
+
+            m_currentAudioDevice = _deviceId;
             return 0;
         }
 
         Int32 StopAudioCapture()
         {
+            DllInterface.ControlAudioDevice(m_currentAudioDevice, DllInterface.eAction.STOP_CAP);
             return 0;
         }
 
