@@ -63,6 +63,16 @@ namespace Sunshine.Tests
             return peer;
         }
 
+        /// <summary>A second client joins and shares; the program has seen it once it shows the peer's panel.</summary>
+        private Peer SharingPeer(int _meetingId, string _nick, out uint _video)
+        {
+            Peer peer = JoinPeer(_meetingId, _nick);
+            peer.Command(_meetingId, "requestshare", "key=" + peer.Key + "&meetingid=" + _meetingId + "&share=1");
+            Assert.True(AppFixture.WaitFor(() => PanelShows(_nick)));
+            _video = SessionOf(peer, "vsession");
+            return peer;
+        }
+
         /// <summary>The peer leaves; the program has seen it once the user list drops it.</summary>
         private void ClosePeer(Peer _peer)
         {
@@ -102,11 +112,8 @@ namespace Sunshine.Tests
         public void ServerRoutesOpenAndReleaseVideoPanelsAndDownloads()
         {
             int id = CreateAndJoinFromWindow();
-            Peer peer = JoinPeer(id, "来宾甲");
-
-            peer.Command(id, "requestshare", "key=" + peer.Key + "&meetingid=" + id + "&share=1");
-            Assert.True(AppFixture.WaitFor(() => PanelShows("来宾甲")));
-            uint video = SessionOf(peer, "vsession");
+            uint video;
+            Peer peer = SharingPeer(id, "来宾甲", out video);
             Assert.True(Downloading(video));
             Assert.True(app.UI(() => !app.Get<PictureEdit>("peRemoteCover").Visible));
 
@@ -122,10 +129,8 @@ namespace Sunshine.Tests
         public void LeavingWhilePeerSharesReleasesItsPanelAndJoiningAgainRestartsIt()
         {
             int id = CreateAndJoinFromWindow();
-            Peer peer = JoinPeer(id, "来宾丁");
-            peer.Command(id, "requestshare", "key=" + peer.Key + "&meetingid=" + id + "&share=1");
-            Assert.True(AppFixture.WaitFor(() => PanelShows("来宾丁")));
-            uint video = SessionOf(peer, "vsession");
+            uint video;
+            Peer peer = SharingPeer(id, "来宾丁", out video);
 
             LeaveMeeting();
             Assert.False(PanelShows("来宾丁"));
