@@ -71,6 +71,19 @@ namespace Sunshine.Tests
         }
 
         [Fact]
+        public void EscapeInAFieldOutsideFullScreenLeavesTitleAndRibbon()
+        {
+            app.Click("btnFaceScreening_Click");
+            string title = app.UI(() => app.Form.Text);
+            app.UI(() => { TextEdit te = app.Get<TextEdit>("teFaceIntroPwd"); te.Text = ""; te.Focus(); });
+            AppFixture.Xdotool("mousemove 640 400 key Escape 5");
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Get<TextEdit>("teFaceIntroPwd").Text) == "5"));
+            Assert.Equal(title, app.UI(() => app.Form.Text));
+            Assert.False(app.UI(() => app.Get<DevExpress.XtraBars.Ribbon.RibbonPage>("ribbonPage1").Visible));
+            app.Click("btnFaceIntroReturn_Click");
+        }
+
+        [Fact]
         public void FaceReturnWithoutSessionGoesHome()
         {
             UserInfo user = MeetingLogic.Instance().userInfo;

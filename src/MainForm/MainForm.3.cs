@@ -734,6 +734,7 @@ namespace MainForm
 
         private void MainForm_KeyUp(object sender, KeyEventArgs e)
         {
+            this.KeyPreview = false;
             if(e.KeyCode== Keys.Escape)
             {
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;

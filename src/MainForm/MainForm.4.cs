@@ -653,8 +653,9 @@ namespace MainForm
                 this.FormBorderStyle = FormBorderStyle.None;
                 this.WindowState = FormWindowState.Maximized;
                 this.Text = "按任意键退出全屏显示，投影密码" + lbScreeningPwd.Text;
-                //焦点交给窗体，按键不再落到已隐藏的控件上
+                //焦点交给窗体，按键不再落到已隐藏的控件上；全屏时子控件上的按键也先交给窗体，直到松开
                 this.Focus();
+                this.KeyPreview = true;
             }
         }
         #endregion
