@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraLayout;
 using Xunit;
 
 namespace Sunshine.Tests
@@ -23,6 +25,25 @@ namespace Sunshine.Tests
             Assert.NotNull(app.UI(() => app.Get<Control>("navigationPage1").BackgroundImage));
             foreach (string button in new[] { "btnScreening", "btnFaceScreening", "btnRemoteScreening", "btnBoardcasting" })
                 Assert.NotNull(app.UI(() => app.Get<Control>(button).BackgroundImage));
+        }
+
+        [Fact]
+        public void PagesDrawTheirGroupImageBehindTheirCaptions()
+        {
+            foreach (string group in new[] { "layoutCtrlGroupLogin", "layoutCtrlRegister", "layoutCtrlFace", "layoutCtrlScreening", "layoutCtrlRemote", "layoutCtrlBoardcast" })
+                Assert.NotNull(app.UI(() => app.Get<LayoutControlGroup>(group).AppearanceGroup.Image));
+            // the white link to the register page shows the login group's image around its text
+            Color image = app.UI(() => ((Bitmap)app.Get<LayoutControlGroup>("layoutCtrlGroupLogin").AppearanceGroup.Image).GetPixel(8, 8));
+            Color behind = app.UI(() =>
+            {
+                Control link = app.Get<Control>("linkLabelJumpToRegister");
+                using (Bitmap shot = new Bitmap(link.Width, link.Height))
+                {
+                    link.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+                    return shot.GetPixel(1, 1);
+                }
+            });
+            Assert.Equal(image.ToArgb(), behind.ToArgb());
         }
 
         [Fact]

@@ -5,7 +5,7 @@
 // (see ArrangeGroup). Inside an item, Spacing and Padding (default 2) are left free and the
 // caption takes TextSize.Width plus the group's TextToControlDistance on the left. Framed groups
 // have a 20 px caption and 1 px border; tabbed groups show clickable tab headers (25 px) and only
-// the selected page's controls.
+// the selected page's controls. The root group's AppearanceGroup.Image is the control's background.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -282,6 +282,16 @@ namespace DevExpress.XtraLayout
             if (align.EndsWith("Right")) x = r.Right - w;
             else if (align.EndsWith("Center")) x = r.X + (r.Width - w) / 2;
             control.SetBounds(x, r.Y, Math.Max(0, w), Math.Max(0, h));
+        }
+
+        /// <summary>The root group's AppearanceGroup.Image, when it is used, fills the control behind
+        /// the items (stretched); transparent labels and links paint it too.</summary>
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            if (root == null || !root.AppearanceGroup.Options.UseImage || root.AppearanceGroup.Image == null) return;
+            e.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+            e.Graphics.DrawImage(root.AppearanceGroup.Image, ClientRectangle);
         }
 
         protected override void OnPaint(PaintEventArgs e)
