@@ -54,6 +54,10 @@ namespace Sunshine.Tests
         [Fact]
         public void ProjectorStandsByFullScreenWithItsPassword()
         {
+            // the focus was left on another page's field, so in full screen the form holds it
+            app.Click("btnFaceScreening_Click");
+            app.UI(() => app.Get<TextEdit>("teFaceIntroPwd").Focus());
+            app.Click("btnScreening_Click");
             app.Click("linkProjectorStandby_Click");
             Assert.Equal(1, app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex));
             Assert.Equal("000001", app.UI(() => app.Get<LabelControl>("lbScreeningPwd").Text));
@@ -61,8 +65,18 @@ namespace Sunshine.Tests
             Assert.EndsWith("投影密码000001", app.UI(() => app.Form.Text));
             Assert.Equal(1, MeetingLogic.Instance().CurrentMeeting.id);
 
+            // another key leaves full screen, and Escape after it must not leave the flag set,
+            // so 全屏显示 then enters full screen again
+            AppFixture.Xdotool("mousemove 640 400 key a");
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Form.FormBorderStyle) == FormBorderStyle.FixedSingle));
+            AppFixture.Xdotool("key Escape");
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Form.FormBorderStyle) == FormBorderStyle.Sizable));
+            app.Click("barBtnFullScreen_ItemClick");
+            Assert.Equal(FormBorderStyle.None, app.UI(() => app.Form.FormBorderStyle));
+            Assert.StartsWith("按任意键退出全屏显示", app.UI(() => app.Form.Text));
+
             // Escape pressed on the full-screen window, as a user presses it
-            AppFixture.Xdotool("mousemove 640 400 key Escape");
+            AppFixture.Xdotool("key Escape");
             Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Form.FormBorderStyle) == FormBorderStyle.Sizable));
             Assert.True(app.UI(() => app.Get<Control>("sidePanel2").Visible));
 

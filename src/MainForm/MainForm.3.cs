@@ -737,6 +737,7 @@ namespace MainForm
             this.KeyPreview = false;
             if(e.KeyCode== Keys.Escape)
             {
+                bFullScreen = false;
                 this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Sizable;
                 this.WindowState = FormWindowState.Normal;
                 this.Text = "欢迎使用壁虎投影";
