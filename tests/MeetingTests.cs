@@ -241,6 +241,9 @@ namespace Sunshine.Tests
             MeetingLogic.Instance().CommandNote("7", null, null, "getroutesimple", route + "&vup0=False&aup0=True");
             Assert.True(uploading());
             Assert.True(AppFixture.WaitFor(() => app.UI(() => ((WindowsUIButton)app.Get<WindowsUIButtonPanel>("winUIBtnControl").Buttons[1]).IsChecked)));
+            // the route turned off under a new key stops the upload and starts nothing
+            MeetingLogic.Instance().CommandNote("7", null, null, "getroutesimple", route.Replace("akey0=ak", "akey0=ak2") + "&vup0=False&aup0=False");
+            Assert.False(uploading());
             LeaveMeeting();
             Assert.False(uploading());
         }

@@ -544,7 +544,7 @@ namespace Sunshine
                         if (ckey == userInfo.Key)
                         {
 							// doing video
-                            if ((vRoute.activate && !bVideoSharingState) || (videoUpRoute.key != "" && vRoute.key != videoUpRoute.key))
+                            if (vRoute.activate && (!bVideoSharingState || (videoUpRoute.key != "" && vRoute.key != videoUpRoute.key)))
                             {
                                 videoUpRoute = vRoute;
 
@@ -565,7 +565,7 @@ namespace Sunshine
                             }
 
                             // doing audio
-                            if ((aRoute.activate && !bAudioSharingState) || (audioUpRoute.key != "" && aRoute.key != audioUpRoute.key))
+                            if (aRoute.activate && (!bAudioSharingState || (audioUpRoute.key != "" && aRoute.key != audioUpRoute.key)))
                             {
                                 audioUpRoute = aRoute;
 
@@ -2222,7 +2222,7 @@ namespace Sunshine
             if (userInfo.Online == false)
             {
                 userInfo.Key = Guid.NewGuid().ToString();
-                userInfo.ID = Convert.ToUInt32(Environment.TickCount);
+                userInfo.ID = unchecked((uint)Environment.TickCount);
                 userInfo.Name = userInfo.ID.ToString();
                 userInfo.Nick = userInfo.Name;
 

@@ -11,7 +11,7 @@ namespace Sunshine
     {
         #region 声明读写INI文件的API函数 
         [DllImport("kernel32")]
-        private static extern long WritePrivateProfileString(string section, string key, string val, string filePath); 
+        private static extern int WritePrivateProfileString(string section, string key, string val, string filePath); 
         [DllImport("kernel32")]
         private static extern long GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath); 
         #endregion 
@@ -54,7 +54,7 @@ namespace Sunshine
             // The API would create a missing file; this check returns false instead.
             if (System.IO.File.Exists(iniFilePath))
             {
-                long OpStation = WritePrivateProfileString(Section, Key, Value, iniFilePath);
+                int OpStation = WritePrivateProfileString(Section, Key, Value, iniFilePath);
                 if (OpStation == 0)
                 { return false; }
                 else

@@ -52,7 +52,7 @@ namespace Sunshine {
 
 		/// <summary>
 		/// X logical DPI divided by 96, taken from the last monitor enumerated. If the query throws
-		/// it is 1, but with no monitor instances it is 0.
+		/// or finds no monitor instances it is 1.
 		/// </summary>
 		public static float DPI_Ratio
 		{
@@ -67,7 +67,7 @@ namespace Sunshine {
 					{
 						using (System.Management.ManagementObjectCollection moc = mc.GetInstances())
 						{
-							float myResolutionX = 0;
+							float myResolutionX = 96;
 							float myResolutionY = 0;
 							foreach (System.Management.ManagementObject each in moc)
 							{

@@ -131,8 +131,8 @@ long GetPrivateProfileString(const char *section, const char *key, const char *d
 
 /* Sets section/key to val; a NULL val deletes the key, a NULL key the whole section.
    Other lines stay as they were. Returns nonzero on success. */
-long WritePrivateProfileString(const char *section, const char *key, const char *val,
-                               const char *path)
+int WritePrivateProfileString(const char *section, const char *key, const char *val,
+                              const char *path)
 {
     size_t n = 0;
     char *t;
