@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Navigation;
@@ -108,6 +110,22 @@ namespace Sunshine.Tests
             return Convert.ToUInt32(param[_field + index]);
         }
 
+        /// <summary>Clicks a control bar button as a user does and answers its question with No.</summary>
+        private void DeclineButton(WindowsUIButtonPanel _buttons, int _index)
+        {
+            Point p = app.UI(() =>
+            {
+                var cells = (List<KeyValuePair<DevExpress.XtraEditors.ButtonPanel.BaseButton, Rectangle>>)typeof(WindowsUIButtonPanel).GetMethod("Cells", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_buttons, null);
+                Rectangle r = cells.First(c => c.Key == _buttons.Buttons[_index]).Value;
+                return _buttons.PointToScreen(new Point(r.X + r.Width / 2, r.Y + r.Height / 2));
+            });
+            // under Xvfb the first click on the window now and then reaches no control, so it is repeated
+            Func<Form> question = () => app.UI(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal));
+            Assert.True(AppFixture.WaitFor(() => { AppFixture.Xdotool("mousemove " + p.X + " " + p.Y + " click 1"); return AppFixture.WaitFor(() => question() != null, 1000); }));
+            app.UI(() => question().Controls.OfType<Button>().First(b => b.Text == "No").PerformClick());
+            Assert.True(AppFixture.WaitFor(() => question() == null));
+        }
+
         [Fact]
         public void ServerRoutesOpenAndReleaseVideoPanelsAndDownloads()
         {
@@ -178,6 +196,13 @@ namespace Sunshine.Tests
             Peer peer = JoinPeer(id, "来宾丙");
             WindowsUIButtonPanel buttons = app.Get<WindowsUIButtonPanel>("winUIBtnControl");
             string error = "";
+
+            // declining the question leaves both buttons unchecked, with nothing requested
+            DeclineButton(buttons, 0);
+            DeclineButton(buttons, 1);
+            Assert.False(app.UI(() => ((WindowsUIButton)buttons.Buttons[0]).IsChecked || ((WindowsUIButton)buttons.Buttons[1]).IsChecked));
+            Assert.Equal("开始投影", app.UI(() => ((WindowsUIButton)buttons.Buttons[0]).Caption));
+            Assert.False(MeetingLogic.Instance().Sharing);
 
             Assert.True(MeetingLogic.Instance().NRequestShare(true, ref error));
             Assert.True(AppFixture.WaitFor(() => MeetingLogic.Instance().Sharing));

@@ -69,6 +69,7 @@ namespace Sunshine.Tests
             // so 全屏显示 then enters full screen again
             AppFixture.Xdotool("mousemove 640 400 key a");
             Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Form.FormBorderStyle) == FormBorderStyle.FixedSingle));
+            Assert.True(app.UI(() => app.Get<Control>("sidePanel2").Visible));
             AppFixture.Xdotool("key Escape");
             Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Form.FormBorderStyle) == FormBorderStyle.Sizable));
             app.Click("barBtnFullScreen_ItemClick");

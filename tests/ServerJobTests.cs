@@ -24,6 +24,18 @@ namespace Sunshine.Tests
             Assert.Equal(0, MeetingLogic.Instance().Register(user, "pw", "新人", "1001", ref msg));
             Assert.NotEqual(0, MeetingLogic.Instance().Register(user, "pw", "新人", "1001", ref msg));
             Assert.NotEqual("", msg);
+
+            // from the window: while the registration runs its submit button takes no click
+            app.Click("linkLabelJumpToRegister_Click");
+            foreach (string field in new[] { "teRegisterPwd", "teRegisterPwd1" }) app.UI(() => app.Get<TextEdit>(field).Text = "pw");
+            app.UI(() => app.Get<TextEdit>("teRegisterUser").Text = "w" + user);
+            app.UI(() => app.Get<TextEdit>("teRegisterNick").Text = "新人");
+            app.UI(() => app.Get<TextEdit>("teRegisterOrginzeCode").Text = "1001");
+            SimpleButton submit = app.Get<SimpleButton>("btnRegisterSubmit");
+            Assert.False(app.UI(() => { app.Click("btnRegisterSubmit_Click"); return submit.Enabled; }));
+            Assert.True(AppFixture.WaitFor(() => app.UI(() => app.Get<NavigationFrame>("mainNavFrame").SelectedPageIndex) == 2));
+            Assert.True(app.UI(() => submit.Enabled));
+            app.Click("btnLoginCancel_Click");
         }
 
         [Fact]
@@ -52,6 +64,13 @@ namespace Sunshine.Tests
             Assert.Equal("1", OperateIniFile.ReadIniData("CONFIG", "auto", "", "./om.ini"));
             Assert.Equal(MeetingLogic.Instance().userInfo.Key, OperateIniFile.ReadIniData("CONFIG", "key", "", "./om.ini"));
             OperateIniFile.WriteIniData("CONFIG", "auto", "0", "./om.ini");
+
+            // the password is kept protected, and the login link fills it in again
+            Assert.NotEqual(AppFixture.PWD, OperateIniFile.ReadIniData("CONFIG", "pwd", "", "./om.ini"));
+            app.UI(() => app.Get<TextEdit>("teLoginPwd").Text = "");
+            app.Click("loginLinkLabel_Click");
+            Assert.Equal(AppFixture.PWD, app.UI(() => app.Get<TextEdit>("teLoginPwd").Text));
+            app.Click("btnLoginCancel_Click");
         }
 
         [Fact]

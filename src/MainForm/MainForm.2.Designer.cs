@@ -285,7 +285,7 @@ namespace MainForm
             this.lbVideoPanel2.Name = "lbVideoPanel2";
             this.lbVideoPanel2.Size = new System.Drawing.Size(218, 220);
             this.lbVideoPanel2.TabIndex = 3;
-            this.lbVideoPanel2.Tag = "3";
+            this.lbVideoPanel2.Tag = "2";
             this.lbVideoPanel2.Text = "label2";
             this.lbVideoPanel2.DoubleClick += new System.EventHandler(this.lbVideoPanel_DoubleClick);
             // 

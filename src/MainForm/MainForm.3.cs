@@ -3,6 +3,8 @@ using Sunshine;
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Security.Cryptography;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -57,6 +59,9 @@ namespace MainForm
         {
             string usr = OperateIniFile.ReadIniData("CONFIG", "user", "", "./om.ini");
             string pwd = OperateIniFile.ReadIniData("CONFIG", "pwd", "", "./om.ini");
+            // 密码以当前用户的数据保护密文保存；空值或无法解密的旧值不填入
+            try { pwd = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(pwd), null, DataProtectionScope.CurrentUser)); }
+            catch (Exception) { pwd = ""; }
             string auto = OperateIniFile.ReadIniData("CONFIG", "auto","0","./om.ini");
             this.teLoginUser.Text = usr;
             this.teLoginPwd.Text = pwd;
@@ -91,7 +96,7 @@ namespace MainForm
             {
                 this.lbLoginErrorMsg.Text = "";
                 OperateIniFile.WriteIniData("CONFIG", "user", this.teLoginUser.Text, "./om.ini");
-                OperateIniFile.WriteIniData("CONFIG", "pwd", this.teLoginPwd.Text, "./om.ini");
+                OperateIniFile.WriteIniData("CONFIG", "pwd", Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(this.teLoginPwd.Text), null, DataProtectionScope.CurrentUser)), "./om.ini");
                 OperateIniFile.WriteIniData("CONFIG", "auto", ceLoginAutoLogin.Checked?"1":"0", "./om.ini");
                 this.btnLoginSubmit.Enabled = false;
                 this.btnLoginCancel.Enabled = false;
@@ -176,6 +181,7 @@ namespace MainForm
                     this.lbRegisterErrorMsg.Text = "请输入组织机构注册代码！";
                     return;
                 }
+                this.btnRegisterSubmit.Enabled = false;
                 this.backGroudRegister.RunWorkerAsync();
             }
         }
@@ -203,6 +209,7 @@ namespace MainForm
         private void backGroudRegister_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.lbRegisterErrorMsg.Text = e.Result.ToString();
+            this.btnRegisterSubmit.Enabled = true;
             if (bRegisterStatus == true)
             {
                 //注册成功

@@ -178,6 +178,11 @@ namespace MainForm
                             (tmpBtn as BaseButton).Checked = false;
                         }
                     }
+                    else
+                    {
+                        tmpBtn.Tag = "share_cancel";
+                        (tmpBtn as BaseButton).Checked = false;
+                    }
                 }
             }
             else if (btnType == "speak_cancel")
@@ -214,6 +219,11 @@ namespace MainForm
                             tmpBtn.Caption = "正在发言";
                         }
 
+                    }
+                    else
+                    {
+                        tmpBtn.Tag = "speak_cancel";
+                        (tmpBtn as BaseButton).Checked = false;
                     }
                 }
             }
@@ -636,8 +646,8 @@ namespace MainForm
             if (bFullScreen)
             {
                 bFullScreen = false;
-                ribbonPage1.Visible = false;
-                sidePanel2.Visible = false;
+                ribbonPage1.Visible = true;
+                sidePanel2.Visible = true;
 
                 this.FormBorderStyle = FormBorderStyle.FixedSingle;
                 this.WindowState = FormWindowState.Normal;

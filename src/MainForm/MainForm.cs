@@ -298,7 +298,7 @@ namespace MainForm {
             hyperlinkLabelControl1.TabIndex = 18;
             hyperlinkLabelControl1.Text = "什么是代码？";
             hyperlinkLabelControl1.ToolTip = "一个公司或一个群组需要申请一个代码，在同一个代码下的才能共享投影.\r\n试用时，可以使用代码为TEST，此时可以免费创建3个用户。";
-            hyperlinkLabelControl1.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Error;
+            hyperlinkLabelControl1.ToolTipIconType = DevExpress.Utils.ToolTipIconType.Information;
             hyperlinkLabelControl1.ToolTipTitle = "什么是组织机构代码";
             // btnRegisterCancel
             btnRegisterCancel.Appearance.Font = new System.Drawing.Font("楷体", 14f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)134);

@@ -246,13 +246,14 @@ namespace MainForm
 		//加入会议
 		public Boolean JoinMeeting(String _meetingid)
 		{
-			// Only an offline call records the id; a successful join does not.
+			// Only an offline call records the id; a successful join clears it.
 			if (Connected && socket!=null){
 				JObject joinBody=new JObject();
 				joinBody["from"]=me;
 				joinBody["group"]=_meetingid;
 	
 				socket.Emit("join", joinBody);
+				currentMeeting="";
 				return true;
 			}
 			currentMeeting=_meetingid;

@@ -13,7 +13,7 @@ namespace DevExpress.Utils
     public enum DefaultBoolean { Default, True, False }
     public enum Locations { Default, Left, Top, Bottom }
     public enum Trimming { Default, EllipsisCharacter }
-    public enum ToolTipIconType { None, Error }
+    public enum ToolTipIconType { None, Error, Information }
 
     /// <summary>A collection with AddRange that tells its owner about each added item.</summary>
     public class ItemCollection<T> : Collection<T>
