@@ -19,7 +19,7 @@ namespace MainForm
         /// 设计器支持所需的方法 - 不要修改
         /// 使用代码编辑器修改此方法的内容。
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeBroadcastPage()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.layoutControlItem47.Size = new System.Drawing.Size(801, 96);

@@ -14,7 +14,7 @@ namespace MainForm
 
 
         
-        private void InitializeComponentPart2()
+        private void InitializeHomeAndMeetingPages()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             DevExpress.XtraEditors.TableLayout.ItemTemplateBase itemTemplateBase1 = new DevExpress.XtraEditors.TableLayout.ItemTemplateBase();

@@ -18,7 +18,7 @@ namespace MainForm
         /// Lays out the face-to-face, remote and wireless intro pages; items span 990 px because
         /// 1190 minus 100 px padding on each side leaves 990.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeIntroPages()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.linkFaceCreate.StyleController = this.layoutControl6;

@@ -4,7 +4,7 @@ namespace MainForm {
         /// Login and register groups pad 100 left, 600 right: 1190-700 leaves a 490-wide field
         /// column.
         /// </summary>
-        private void InitializeComponentPart3() {
+        private void InitializeLoginAndRegisterPages() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             layoutControl5.TabIndex = 0;
             layoutControl5.Text = "layoutControl5";

@@ -26,7 +26,8 @@ namespace MainForm
     {
         
         /// <summary>
-        /// Builds the whole window; setup continues in InitializeComponentPart2 to Part5, called
+        /// Builds the whole window; setup continues in InitializeHomeAndMeetingPages,
+        /// InitializeLoginAndRegisterPages, InitializeIntroPages and InitializeBroadcastPage, called
         /// last and in that order. Ribbon item Ids must stay below MaxItemId 97. Desktop and camera
         /// checks share GroupIndex 1, so only one of them stays checked.
         /// </summary>
@@ -858,10 +859,10 @@ namespace MainForm
             // 
             this.loginLinkLabel.AllowGlyphSkinning = DevExpress.Utils.DefaultBoolean.False;
             this.loginLinkLabel.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeHomeAndMeetingPages();
+            this.InitializeLoginAndRegisterPages();
+            this.InitializeIntroPages();
+            this.InitializeBroadcastPage();
         }
     }
 }
