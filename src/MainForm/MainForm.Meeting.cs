@@ -154,9 +154,9 @@ namespace MainForm
             {
                 if (eCurrentMode == Mode.BOARDCAST)
                 {
-                    // In broadcast mode sharing starts locally with device -9999, with no
+                    // In broadcast mode sharing starts locally with DEVICE_NULL, with no
                     // confirmation and no server request.
-                    int res = MeetingLogic.Instance().StartVideoEncode(-9999);
+                    int res = MeetingLogic.Instance().StartVideoEncode(DllInterface.DEVICE_NULL);
                     Thread_RemoteViewContainerShowSet(true);
                     tmpBtn.Caption = "正在直播";
                 }
@@ -302,9 +302,9 @@ namespace MainForm
             {
                 if (eCurrentMode == Mode.BOARDCAST)
                 {
-                    // In broadcast mode unchecking only starts audio encode with -9999; no speak
-                    // request is sent.
-                    MeetingLogic.Instance().StartAudioEncode(-9999);
+                    // In broadcast mode unchecking only starts audio encode with DEVICE_NULL; no
+                    // speak request is sent.
+                    MeetingLogic.Instance().StartAudioEncode(DllInterface.DEVICE_NULL);
                     tmpBtn.Caption = "打开声音";
                 }
                 else
@@ -471,7 +471,7 @@ namespace MainForm
                 _index += 1;
             }
             //Default
-            MeetingLogic.Instance().VideoDevice = -3;
+            MeetingLogic.Instance().VideoDevice = Desktop.DESKTOP_DEVICEID;
             MeetingLogic.Instance().AudioDevice = 0;
             DllInterface.sDeviceInfo _sinfo = new DllInterface.sDeviceInfo();
             int _sdeviceNumbers = DllInterface.GetAudioDeviceList(ref _sinfo);
@@ -545,9 +545,9 @@ namespace MainForm
                 MeetingLogic.Instance().zoneY = _pos.Y;
                 MeetingLogic.Instance().zoneW = navVideFrame.Size.Width;
                 MeetingLogic.Instance().zoneH = navVideFrame.Size.Height;
-                // Desktop, region and document all use source -3; they differ only in the zone
-                // fields, which must be set before this call.
-                ProcessVideoSourceChange(-3);
+                // Desktop, region and document all use source DESKTOP_DEVICEID; they differ only in
+                // the zone fields, which must be set before this call.
+                ProcessVideoSourceChange(Desktop.DESKTOP_DEVICEID);
 
 
             }
@@ -573,7 +573,7 @@ namespace MainForm
             MeetingLogic.Instance().zoneY = _rect.Top < 0 ? 0 : _rect.Top;
             MeetingLogic.Instance().zoneW = _rect.Width;
             MeetingLogic.Instance().zoneH = _rect.Height; ;
-            ProcessVideoSourceChange(-3);
+            ProcessVideoSourceChange(Desktop.DESKTOP_DEVICEID);
 
         }
 
@@ -592,7 +592,7 @@ namespace MainForm
             MeetingLogic.Instance().zoneY = 0;
             MeetingLogic.Instance().zoneW = 0;
             MeetingLogic.Instance().zoneH = 0;
-            ProcessVideoSourceChange(-3);
+            ProcessVideoSourceChange(Desktop.DESKTOP_DEVICEID);
 
         }
 

@@ -17,7 +17,7 @@ namespace MainForm
 
         Mode eCurrentMode = Mode.NULL;
 
-        LBPanel[] m_LbVideoPanel = new LBPanel[4];
+        LBPanel[] m_LbVideoPanel = new LBPanel[MAX_VIDEOPANEL];
         int m_LBFlag = -1;
 
         //当前时长
@@ -597,9 +597,9 @@ namespace MainForm
                 int ourHeight = this.navPageRemote.Height;
                 int count = 0;
                 int shiftUnit = 5;
-                for (int index = 0; index < 4; ++index)
+                for (int index = 0; index < MAX_VIDEOPANEL; ++index)
                 {
-                    int id = (m_LBFlag + index) % 4;
+                    int id = (m_LBFlag + index) % MAX_VIDEOPANEL;
                     LBPanel PanelObj = m_LbVideoPanel[id];
                     if (PanelObj.status == false)
                     {
@@ -649,9 +649,9 @@ namespace MainForm
                 LBPanel freeObj = null;
                 LBPanel alreadyObj = null;
                 int freeId = 0, existId = 0;
-                for (int index = 0; index < 4; ++index)
+                for (int index = 0; index < MAX_VIDEOPANEL; ++index)
                 {
-                    int id = (m_LBFlag + index) % 4;
+                    int id = (m_LBFlag + index) % MAX_VIDEOPANEL;
                     LBPanel PanelObj = m_LbVideoPanel[id];
                     if (PanelObj.status == false)
                     {
@@ -702,7 +702,7 @@ namespace MainForm
             }
             else
             {
-                for (int index = 0; index < 4; ++index)
+                for (int index = 0; index < MAX_VIDEOPANEL; ++index)
                 {
                        LBPanel PanelObj = m_LbVideoPanel[index];
                     if (PanelObj.id == _id)

@@ -27,8 +27,8 @@ namespace Sunshine
         public int zoneW = 0;
         public int zoneH = 0;
 
-        private int m_currentVideoDevice = -9999;
-        private int m_currentAudioDevice = -9999;
+        private int m_currentVideoDevice = DllInterface.DEVICE_NULL;
+        private int m_currentAudioDevice = DllInterface.DEVICE_NULL;
 		
         private MainForm.MainForm m_mainForm = null;
 
@@ -83,8 +83,8 @@ namespace Sunshine
             pDecodeReslutionCallback = new DllInterface.tDecodeReslutionCallback(DecodeReslutionCallback);
             DllInterface.SetDecodeReslutionCallBack(pDecodeReslutionCallback);
 
-            m_currentVideoDevice = -9999;
-            m_currentAudioDevice = -9999;
+            m_currentVideoDevice = DllInterface.DEVICE_NULL;
+            m_currentAudioDevice = DllInterface.DEVICE_NULL;
 
             messageCenter = serverCenter;
 
@@ -210,9 +210,9 @@ namespace Sunshine
             return 0;
         }
 
-        public Int32 StartVideoCapture(Int32 _deviceId = -9999)
+        public Int32 StartVideoCapture(Int32 _deviceId = DllInterface.DEVICE_NULL)
         {
-            if (_deviceId == -9999)
+            if (_deviceId == DllInterface.DEVICE_NULL)
             {
                 _deviceId = m_currentVideoDevice;
             }
@@ -244,7 +244,7 @@ namespace Sunshine
 
         public Int32 StopVideoCapture()
         {
-            if (m_currentVideoDevice != -9999)
+            if (m_currentVideoDevice != DllInterface.DEVICE_NULL)
             {
                 DllInterface.StopVideoCapture(m_currentVideoDevice);
                 
@@ -265,9 +265,9 @@ namespace Sunshine
             }
         }
         
-        public Int32 StartVideoEncode(Int32 _deviceId = -9999 )
+        public Int32 StartVideoEncode(Int32 _deviceId = DllInterface.DEVICE_NULL )
         {
-            if (_deviceId == -9999)
+            if (_deviceId == DllInterface.DEVICE_NULL)
             {
                 _deviceId = m_currentVideoDevice;
             }
@@ -303,9 +303,9 @@ namespace Sunshine
             return 0;
         }
 
-        Int32 StartAudioCapture(Int32 _deviceId = -9999)
+        Int32 StartAudioCapture(Int32 _deviceId = DllInterface.DEVICE_NULL)
         {
-            if (_deviceId == -9999)
+            if (_deviceId == DllInterface.DEVICE_NULL)
             {
                 _deviceId = m_currentAudioDevice;
             }
@@ -334,12 +334,12 @@ namespace Sunshine
             return 0;
         }
 
-        public Int32 StartAudioEncode(Int32 _deviceId = -9999)
+        public Int32 StartAudioEncode(Int32 _deviceId = DllInterface.DEVICE_NULL)
         {
 
             StopAudioCapture();
 
-            if (_deviceId == -9999)
+            if (_deviceId == DllInterface.DEVICE_NULL)
             {
                 _deviceId = m_currentAudioDevice;
             }
