@@ -156,7 +156,7 @@ namespace MainForm
                 {
                     // In broadcast mode sharing starts locally with DEVICE_NULL, with no
                     // confirmation and no server request.
-                    int res = MeetingLogic.Instance().StartVideoEncode(DllInterface.DEVICE_NULL);
+                    MeetingLogic.Instance().StartVideoEncode(DllInterface.DEVICE_NULL);
                     Thread_RemoteViewContainerShowSet(true);
                     tmpBtn.Caption = "正在直播";
                 }
@@ -175,13 +175,13 @@ namespace MainForm
                             // tag makes the next Checked or Unchecked event only reset tag and
                             // caption, without a second share request.
                             tmpBtn.Tag = "share_cancel";
-                            (tmpBtn as BaseButton).Checked = false;
+                            tmpBtn.Checked = false;
                         }
                     }
                     else
                     {
                         tmpBtn.Tag = "share_cancel";
-                        (tmpBtn as BaseButton).Checked = false;
+                        tmpBtn.Checked = false;
                     }
                 }
             }
@@ -212,7 +212,7 @@ namespace MainForm
                         if (MeetingLogic.Instance().NRequestSpeak(true, "default", "default", ref error) == false)
                         {
                             tmpBtn.Tag = "speak_cancel";
-                            (tmpBtn as BaseButton).Checked = false;
+                            tmpBtn.Checked = false;
                         }
                         else
                         {
@@ -223,7 +223,7 @@ namespace MainForm
                     else
                     {
                         tmpBtn.Tag = "speak_cancel";
-                        (tmpBtn as BaseButton).Checked = false;
+                        tmpBtn.Checked = false;
                     }
                 }
             }
@@ -254,7 +254,7 @@ namespace MainForm
                 {
                     // Broadcast stop tears down both encode and capture, then covers the remote
                     // view again.
-                    int res = MeetingLogic.Instance().StopVideoEncode();
+                    MeetingLogic.Instance().StopVideoEncode();
                     MeetingLogic.Instance().StopVideoCapture();
                     Thread_RemoteViewContainerShowSet(false);
                     tmpBtn.Caption = "开始直播";
@@ -272,7 +272,7 @@ namespace MainForm
                         else
                         {
                             tmpBtn.Tag = "share_cancel";
-                            (tmpBtn as BaseButton).Checked = true;
+                            tmpBtn.Checked = true;
                         }
                     }
                     else
@@ -281,7 +281,7 @@ namespace MainForm
                         // makes the handler restore the "正在投影" caption without sending a new share
                         // request.
                         tmpBtn.Tag = "share_cancel";
-                        (tmpBtn as BaseButton).Checked = true;
+                        tmpBtn.Checked = true;
                     }
                 }
             }
@@ -315,7 +315,7 @@ namespace MainForm
                         if (MeetingLogic.Instance().NRequestSpeak(false, "default", "default", ref error) == false)
                         {
                             tmpBtn.Tag = "speak_cancel";
-                            (tmpBtn as BaseButton).Checked = true;
+                            tmpBtn.Checked = true;
                         }
                         else
                         {
@@ -325,7 +325,7 @@ namespace MainForm
                     else
                     {
                         tmpBtn.Tag = "speak_cancel";
-                        (tmpBtn as BaseButton).Checked = true;
+                        tmpBtn.Checked = true;
                     }
                 }
             }
@@ -432,10 +432,7 @@ namespace MainForm
                 return;
             }
 
-            List<UserInfo> appuserList = new List<UserInfo>();
-
-            appuserList = MeetingLogic.Instance().CurrentMeeting.userList;
-            listBoxUsers.DataSource = appuserList;
+            listBoxUsers.DataSource = MeetingLogic.Instance().CurrentMeeting.userList;
         }
         #endregion
         #region phone call
@@ -447,7 +444,7 @@ namespace MainForm
             string _audioDeviceName = OperateIniFile.ReadIniData("DEVICE", "audio", "", "./om.ini");
             string _dataDeviceName = OperateIniFile.ReadIniData("DEVICE", "data", "", "./om.ini");
             DllInterface.sDeviceInfo _info = new DllInterface.sDeviceInfo();
-            int _deviceNumbers = DllInterface.GetVideoDeviceList(ref _info);
+            DllInterface.GetVideoDeviceList(ref _info);
 
             List<DllInterface.sDeviceItem> _itemList = DllInterface.sDeviceItem.convertFrom(_info);
 
@@ -461,11 +458,10 @@ namespace MainForm
                 {
                     break;
                 }
-                DllInterface.sDeviceItem _item = item;
                 cameraArray[_index].Enabled = true;
-                cameraArray[_index].Caption += _item.DeviceName;
+                cameraArray[_index].Caption += item.DeviceName;
 
-                if (_item.DeviceName == _deviceName)
+                if (item.DeviceName == _deviceName)
                 {
                 }
                 _index += 1;
@@ -474,7 +470,7 @@ namespace MainForm
             MeetingLogic.Instance().VideoDevice = Desktop.DESKTOP_DEVICEID;
             MeetingLogic.Instance().AudioDevice = 0;
             DllInterface.sDeviceInfo _sinfo = new DllInterface.sDeviceInfo();
-            int _sdeviceNumbers = DllInterface.GetAudioDeviceList(ref _sinfo);
+            DllInterface.GetAudioDeviceList(ref _sinfo);
             int _sindex = 0;
             BarCheckItem[] audioArray = new BarCheckItem[] { barCheckAudio1, barCheckAudio2, barCheckAudio3 };
             List<DllInterface.sDeviceItem> _aitemList = DllInterface.sDeviceItem.convertFrom(_sinfo);
@@ -484,11 +480,10 @@ namespace MainForm
                 {
                     break;
                 }
-                DllInterface.sDeviceItem _item = item;
                 audioArray[_sindex].Enabled = true;
-                audioArray[_sindex].Caption += _item.DeviceName;
+                audioArray[_sindex].Caption += item.DeviceName;
 
-                if (_item.DeviceName == _audioDeviceName)
+                if (item.DeviceName == _audioDeviceName)
                 {
                     // The audio device whose name matches the ini entry replaces the default 0. If
                     // several names match, the last one wins.
@@ -817,7 +812,7 @@ namespace MainForm
                     // This marks the change as coming from the server, so the Checked or Unchecked
                     // handler only updates tag and caption and does not ask the server again.
                     tmpBtn.Tag = "speak_cancel";
-                    (tmpBtn as BaseButton).Checked = _check;
+                    tmpBtn.Checked = _check;
                 }
             }
             else if (_type == "video")
@@ -832,7 +827,7 @@ namespace MainForm
                 if (tmpBtn.IsChecked != _check)
                 {
                     tmpBtn.Tag = "share_cancel";
-                    (tmpBtn as BaseButton).Checked = _check;
+                    tmpBtn.Checked = _check;
                 }
             }
         }

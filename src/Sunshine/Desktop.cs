@@ -18,11 +18,7 @@ namespace Sunshine {
 
 		public static Rectangle DESKTOP_RECT
 		{
-			get
-			{
-				Rectangle r = Screen.PrimaryScreen.Bounds;
-				return r;
-			}
+			get { return Screen.PrimaryScreen.Bounds; }
 		}
 
 

@@ -273,9 +273,7 @@ namespace Sunshine
             }
               
 
-            DllInterface.sVideoParam param = new DllInterface.sVideoParam();
-
-            param = CurrentMeeting.VideoParam;
+            DllInterface.sVideoParam param = CurrentMeeting.VideoParam;
 
             if (_deviceId < 0)
             {
@@ -2071,10 +2069,8 @@ namespace Sunshine
             int downloadDataNum = 0;
             int downloadAudioNum = 0;
 
-            foreach (KeyValuePair<uint, DllInterface.sRoute> routeItem in _newRoutes)
+            foreach (KeyValuePair<uint, DllInterface.sRoute> r in _newRoutes)
             {
-                KeyValuePair<uint, DllInterface.sRoute> r = routeItem;
-  
                 if (r.Value.activate == false
                     || r.Key == userInfo.VideSessionID
                     || r.Key == userInfo.AudioSessionID
@@ -2105,7 +2101,6 @@ namespace Sunshine
 
                         if (r.Value.type == DllInterface.eRouteType.ROUTE_VIDEO)
                         {
-                            DllInterface.sVideoParam param = CurrentMeeting.VideoParam;
                             IntPtr windowHandle = m_mainForm.GetVideoPanel((int)r.Key, r.Value.name_gbk);
 
                             DllInterface.StartVideoDecode((int)r.Key, windowHandle);
@@ -2150,9 +2145,8 @@ namespace Sunshine
             // Stop old
             List<DllInterface.sRoute> releaseList = new List<DllInterface.sRoute>();
 
-            foreach (KeyValuePair<uint, DllInterface.sRoute> routeItem in _currentDownRoutes)
+            foreach (KeyValuePair<uint, DllInterface.sRoute> r in _currentDownRoutes)
             {
-                KeyValuePair<uint, DllInterface.sRoute> r = routeItem;
                 if (_newRoutes.ContainsKey(r.Key) == false
                   || _newRoutes[r.Key].activate == false)
                 {
