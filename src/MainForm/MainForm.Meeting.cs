@@ -39,14 +39,14 @@ namespace MainForm
                     // stores the current device as the last one, so repeated clicks toggle between
                     // two sources. For example, with current -3 and last 0, a click switches to 0
                     // and the last device becomes -3.
-                    ProcessVideoSourceChange(m_bLastVideoDevice);
+                    ProcessVideoSourceChange(m_lastVideoDevice);
                 }
                 else if (btnType == "desktop")
                 {
                     //切换桌面
                     tmpBtn.Tag = "camera";
                     tmpBtn.Caption = "切换人像";
-                    ProcessVideoSourceChange(m_bLastVideoDevice);
+                    ProcessVideoSourceChange(m_lastVideoDevice);
                 }
                 else if (btnType == "all_stop")
                 {
@@ -502,7 +502,7 @@ namespace MainForm
             // recorded before the start call, whether or not the start succeeds.
             if (_deviceId != MeetingLogic.Instance().VideoDevice)
             {
-                m_bLastVideoDevice = MeetingLogic.Instance().VideoDevice;
+                m_lastVideoDevice = MeetingLogic.Instance().VideoDevice;
             }
 
             if (MeetingLogic.Instance().Sharing)

@@ -22,7 +22,7 @@ namespace MainForm
 
         //当前时长
         int timeOfJoined = 0;
-        int m_bLastVideoDevice = 0;
+        int m_lastVideoDevice = 0;
         bool bFullScreen = false;
         
         

@@ -23,11 +23,11 @@ namespace MainForm
 		private string currentMeeting="";
 		private Socket socket=null;
 		private bool login=false;
-		private bool c;
+		private bool connected;
 		public bool Connected
 		{
-			set { this.c=value;}
-			get{ return this.c;}
+			set { this.connected=value;}
+			get{ return this.connected;}
 		}
 		public MessageCenter()
 		{

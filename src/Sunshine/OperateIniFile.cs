@@ -54,8 +54,8 @@ namespace Sunshine
             // The API would create a missing file; this check returns false instead.
             if (System.IO.File.Exists(iniFilePath))
             {
-                int OpStation = WritePrivateProfileString(Section, Key, Value, iniFilePath);
-                if (OpStation == 0)
+                int status = WritePrivateProfileString(Section, Key, Value, iniFilePath);
+                if (status == 0)
                 { return false; }
                 else
                 { return true; }
