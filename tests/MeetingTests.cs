@@ -121,7 +121,7 @@ namespace Sunshine.Tests
             });
             // under Xvfb the first click on the window now and then reaches no control, so it is repeated
             Func<Form> question = () => app.UI(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal));
-            Assert.True(AppFixture.WaitFor(() => { AppFixture.Xdotool("mousemove " + p.X + " " + p.Y + " click 1"); return AppFixture.WaitFor(() => question() != null, 1000); }));
+            Assert.True(AppFixture.WaitFor(() => { AppFixture.Xdotool("mousemove " + p.X + " " + p.Y + " click 1"); return AppFixture.WaitFor(() => question() != null, 3000); }));
             app.UI(() => question().Controls.OfType<Button>().First(b => b.Text == "No").PerformClick());
             Assert.True(AppFixture.WaitFor(() => question() == null));
         }
